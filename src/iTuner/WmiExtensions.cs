@@ -1,0 +1,22 @@
+using System.Management;
+
+namespace iTuner
+{
+    public static class WmiExtensions
+    {
+        /// <summary>
+        /// Returns the first object the query yields, or null when it yields none; stops after the
+        /// first result.
+        /// </summary>
+        public static ManagementObject First(this ManagementObjectSearcher searcher)
+        {
+            ManagementObject managementObject = null;
+            foreach (ManagementObject queryObj in searcher.Get())
+            {
+                managementObject = queryObj;
+                break;
+            }
+            return managementObject;
+        }
+    }
+}
