@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
+using Invetario_Retaguarda.DataSets;
 
 namespace Invetario_Retaguarda.Report
 {
