@@ -124,10 +124,10 @@ namespace Invetario_Retaguarda
                             // ID, skips only that row; the other rows are still saved.
                             try
                             {
-                                // A non-null cell means the operator typed a value, so the audit
+                                // A non-empty cell means the operator typed a value, so the audit
                                 // record is updated or created. Otherwise any existing audit
                                 // record for the row is removed.
-                                if (dgvAuditoria["Auditoria Novo Valor", i].Value != null)
+                                if (Convert.ToString(dgvAuditoria["Auditoria Novo Valor", i].Value) != "")
                                 {
                                     // An audit record is matched on barcode, the three locations,
                                     // lot, expiry, serial and count round, with AUDITORIA = 1.
@@ -156,10 +156,9 @@ namespace Invetario_Retaguarda
                                     }
                                     else
                                     {
-                                        // The new record takes its quantity from the grid's
-                                        // current "QTD Auditoria" value, not from the new value
-                                        // typed in; QTD is stored as an empty string.
-                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR, DATA, LOCALIZACAO1, LOCALIZACAO2, LOCALIZACAO3, COD_BARRAS, SKU, QTD, LOTE, VALIDADE, SERIE, STATUS, INVENTARIO, CONTAGEM, AUDITORIA, QTD_AUDITORIA) VALUES ('" + Texto((cmbUsuario.SelectedItem as ComboboxItem).Value) + "','" + Texto(dgvAuditoria["DATA", i].Value) + "','" + Texto(dgvAuditoria["Localização 1", i].Value) + "','" + Texto(dgvAuditoria["Localização 2", i].Value) + "','" + Texto(dgvAuditoria["Localização 3", i].Value) + "','" + Texto(dgvAuditoria["Código de Barras", i].Value) + "','" + Texto(dgvAuditoria["SKU", i].Value) + "','','" + Texto(dgvAuditoria["LOTE", i].Value) + "','" + Texto(dgvAuditoria["VALIDADE", i].Value) + "','" + Texto(dgvAuditoria["SERIE", i].Value) + "','" + Texto(dgvAuditoria["STATUS", i].Value) + "','" + Texto(dgvAuditoria["INVENTARIO", i].Value) + "','" + Texto(dgvAuditoria["CONTAGEM", i].Value) + "','1'," + Numero(dgvAuditoria["QTD Auditoria", i].Value) + ")");
+                                        // The new record takes the new value typed in; QTD is
+                                        // stored as an empty string.
+                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR, DATA, LOCALIZACAO1, LOCALIZACAO2, LOCALIZACAO3, COD_BARRAS, SKU, QTD, LOTE, VALIDADE, SERIE, STATUS, INVENTARIO, CONTAGEM, AUDITORIA, QTD_AUDITORIA) VALUES ('" + Texto((cmbUsuario.SelectedItem as ComboboxItem).Value) + "','" + Texto(dgvAuditoria["Data", i].Value) + "','" + Texto(dgvAuditoria["Localização 1", i].Value) + "','" + Texto(dgvAuditoria["Localização 2", i].Value) + "','" + Texto(dgvAuditoria["Localização 3", i].Value) + "','" + Texto(dgvAuditoria["Código de Barras", i].Value) + "','" + Texto(dgvAuditoria["SKU", i].Value) + "','','" + Texto(dgvAuditoria["LOTE", i].Value) + "','" + Texto(dgvAuditoria["VALIDADE", i].Value) + "','" + Texto(dgvAuditoria["SERIE", i].Value) + "','" + Texto(dgvAuditoria["STATUS", i].Value) + "','" + Texto(dgvAuditoria["INVENTARIO", i].Value) + "','" + Texto(dgvAuditoria["CONTAGEM", i].Value) + "','1'," + Numero(dgvAuditoria["Auditoria Novo Valor", i].Value) + ")");
                                     }
                                     // The new value also goes on the source INVENTARIAR row so the
                                     // grid shows it after the reload.
