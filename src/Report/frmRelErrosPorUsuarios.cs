@@ -376,9 +376,8 @@ namespace Invetario_Retaguarda.Report
 
                 geo_crParameterFieldDefinitionctrato = crParameterFieldDefinitions["@Localizacao"];
 
-                // The value list is read from the @Contagem definition but applied to
-                // @Localizacao. The same pattern repeats for @Comparacao and @CasasDecimais.
-                myParameterValuesCtrato = crParameterFieldDefinition.CurrentValues;
+                // Each parameter's value list is read from its own definition.
+                myParameterValuesCtrato = geo_crParameterFieldDefinitionctrato.CurrentValues;
                 myDiscreteValueCtrato = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 // The three location filters are joined for display, so empty ones still leave
                 // their separators behind.
@@ -391,7 +390,7 @@ namespace Invetario_Retaguarda.Report
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition geo_crParameterFieldDefinition;
 
                 geo_crParameterFieldDefinition = crParameterFieldDefinitions["@Comparacao"];
-                myParameterValuesComparacao = crParameterFieldDefinition.CurrentValues;
+                myParameterValuesComparacao = geo_crParameterFieldDefinition.CurrentValues;
                 myDiscreteValueComparacao = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 myDiscreteValueComparacao.Value = cmbComparacao.Text;
                 myParameterValuesComparacao.Add(myDiscreteValueComparacao);
@@ -425,7 +424,7 @@ namespace Invetario_Retaguarda.Report
                 geo_crParameterFieldDefinitionsCasasDecimais = oReport.DataDefinition.ParameterFields;
                 geo_crParameterFieldDefinitionCasasDecimais = crParameterFieldDefinitions["@CasasDecimais"];
 
-                myParameterValuesCasasDecimais = crParameterFieldDefinition.CurrentValues;
+                myParameterValuesCasasDecimais = geo_crParameterFieldDefinitionCasasDecimais.CurrentValues;
                 myDiscreteValueCasasdecimais = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 myDiscreteValueCasasdecimais.Value = intCasasDecimais;
                 myParameterValuesCasasDecimais.Add(myDiscreteValueCasasdecimais);

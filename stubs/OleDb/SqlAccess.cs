@@ -72,7 +72,7 @@ namespace System.Data.OleDb
                 if (Regex.IsMatch(sql.Substring(fecha), @"^\s*(WHERE\b|GROUP\b|ORDER\b|HAVING\b|UNION\b|\)|;|$)", Opcoes))
                 {
                     Match tabela = Regex.Match(sql.Substring(abre, fecha - abre), @"\bFROM\s+(\w+)(?:\s+(?:AS\s+)?(?!(?:WHERE|GROUP|ORDER|HAVING)\b)(\w+))?", Opcoes);
-                    sql = sql.Insert(fecha, " AS " + (tabela.Groups[2].Success ? tabela.Groups[2].Value : tabela.Groups[1].Value));
+                    sql = sql.Insert(fecha, " AS " + (tabela.Groups[2].Success ? tabela.Groups[2].Value : tabela.Groups[1].Value) + " ");
                 }
             }
             return sql;
