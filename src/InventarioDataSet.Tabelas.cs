@@ -28,7 +28,11 @@ namespace Invetario_Retaguarda
         {
             internal readonly DataColumn ID_OPERADORColumn, DATAColumn, LOCALIZACAO1Column, LOCALIZACAO2Column, LOCALIZACAO3Column, COD_BARRASColumn, SKUColumn, QTDColumn, LOTEColumn, VALIDADEColumn, SERIEColumn, STATUSColumn, INVENTARIOColumn, CONTAGEMColumn, AUDITORIAColumn, QTD_AUDITORIAColumn;
 
-            public INVENTARIARDataTable() : base("INVENTARIAR")
+            public INVENTARIARDataTable() : this("INVENTARIAR")
+            {
+            }
+
+            protected INVENTARIARDataTable(string nome) : base(nome)
             {
                 ID_OPERADORColumn = Columns.Add("ID_OPERADOR", typeof(int));
                 DATAColumn = Columns.Add("DATA", typeof(System.DateTime));
@@ -59,29 +63,16 @@ namespace Invetario_Retaguarda
             }
         }
 
-        public class INVENTARIAR_GRPDataTable : DataTable
+        /// <summary>
+        /// The same columns as INVENTARIAR, and the row's ID.
+        /// </summary>
+        public class INVENTARIAR_GRPDataTable : INVENTARIARDataTable
         {
-            internal readonly DataColumn IDColumn, ID_OPERADORColumn, DATAColumn, LOCALIZACAO1Column, LOCALIZACAO2Column, LOCALIZACAO3Column, COD_BARRASColumn, SKUColumn, QTDColumn, LOTEColumn, VALIDADEColumn, SERIEColumn, STATUSColumn, INVENTARIOColumn, CONTAGEMColumn, AUDITORIAColumn, QTD_AUDITORIAColumn;
+            internal readonly DataColumn IDColumn;
 
             public INVENTARIAR_GRPDataTable() : base("INVENTARIAR_GRP")
             {
                 IDColumn = Columns.Add("ID", typeof(int));
-                ID_OPERADORColumn = Columns.Add("ID_OPERADOR", typeof(int));
-                DATAColumn = Columns.Add("DATA", typeof(System.DateTime));
-                LOCALIZACAO1Column = Columns.Add("LOCALIZACAO1");
-                LOCALIZACAO2Column = Columns.Add("LOCALIZACAO2");
-                LOCALIZACAO3Column = Columns.Add("LOCALIZACAO3");
-                COD_BARRASColumn = Columns.Add("COD_BARRAS");
-                SKUColumn = Columns.Add("SKU");
-                QTDColumn = Columns.Add("QTD");
-                LOTEColumn = Columns.Add("LOTE");
-                VALIDADEColumn = Columns.Add("VALIDADE");
-                SERIEColumn = Columns.Add("SERIE");
-                STATUSColumn = Columns.Add("STATUS");
-                INVENTARIOColumn = Columns.Add("INVENTARIO", typeof(int));
-                CONTAGEMColumn = Columns.Add("CONTAGEM", typeof(int));
-                AUDITORIAColumn = Columns.Add("AUDITORIA", typeof(int));
-                QTD_AUDITORIAColumn = Columns.Add("QTD_AUDITORIA");
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
