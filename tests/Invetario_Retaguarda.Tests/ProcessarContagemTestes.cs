@@ -42,7 +42,8 @@ namespace Invetario_Retaguarda.Tests
             }
             int respostas = Mensagens.Count;
             Clica(tela, "btnProcessar");
-            Espera(() => Mensagens.Count > respostas && !Campo<Panel>(tela, "painelProgresso").Visible && Processados.SequenceEqual(processados));
+            Espera(() => Mensagens.Count > respostas && !Campo<Panel>(tela, "painelProgresso").Visible && Processados.SequenceEqual(processados)
+                && NaoProcessados.Length + processados.Length == Directory.GetFiles(PastaContagens).Length);
         }
 
         private string Valor(string sql)
@@ -96,9 +97,7 @@ namespace Invetario_Retaguarda.Tests
         public void AuditoriaAntesDaContagemEhRecusada()
         {
             Arquivo("AUD1.txt", "2,'14/12/2026','R01','P01','N1','7891','SKU1',7,'','','','1',1,1");
-            tela = Abre<frmProcessarContagem>();
-            Clica(tela, "btnProcessar");
-            Espera(() => Mensagens.Count == 2 && !Campo<Panel>(tela, "painelProgresso").Visible);
+            Processa();
             Assert.StartsWith("Para o processamento de um arquivo de auditoria", Mensagens[0]);
             Assert.Equal(new[] { "AUD1.txt" }, NaoProcessados);
             Assert.Equal("0", Valor("SELECT COUNT(*) FROM INVENTARIAR_GRP"));

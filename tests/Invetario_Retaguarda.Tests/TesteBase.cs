@@ -13,7 +13,8 @@ using Xunit;
 namespace Invetario_Retaguarda.Tests
 {
     /// <summary>
-    /// Each test starts on a new database made from DB\Inventario.sql, with one active inventory,
+    /// Each test starts on an emptied database (the first one creates it from DB\Inventario.sql:
+    /// a file deleted while the screens' connections are open would confuse SQLite), with one active inventory,
     /// two operators, the company and two items, the shipped Config.txt and no Contagens folder.
     /// Message boxes are answered with Resposta and their texts kept in Mensagens.
     /// </summary>
@@ -31,12 +32,15 @@ namespace Invetario_Retaguarda.Tests
 
         protected TesteBase()
         {
-            File.Delete(Path.Combine(Pasta, "DB", "Inventario.mdb"));
             if (Directory.Exists(PastaContagens))
             {
                 Directory.Delete(PastaContagens, true);
             }
             File.WriteAllText(Path.Combine(Pasta, "Config", "Config.txt"), ConfigPadrao);
+            foreach (string tabela in new[] { "INVENTARIO", "INVENTARIAR", "INVENTARIAR_GRP", "ITENS", "OPERADOR", "EMPRESA" })
+            {
+                func.ExecutaScript("DELETE FROM " + tabela);
+            }
             func.ExecutaScript("INSERT INTO INVENTARIO (ID, STATUS) VALUES (1, '1')");
             func.ExecutaScript("INSERT INTO OPERADOR (ID, OPERADOR) VALUES (1, 'ANA')");
             func.ExecutaScript("INSERT INTO OPERADOR (ID, OPERADOR) VALUES (2, 'BRUNO')");
@@ -127,13 +131,17 @@ namespace Invetario_Retaguarda.Tests
             foreach (Form tela in Application.OpenForms.Cast<Form>().ToList())
             {
                 FieldInfo texto = tela.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (texto != null && tela.IsHandleCreated && tela.Visible && respondidos.Add(tela))
+                if (texto == null || !tela.IsHandleCreated || !tela.Visible)
+                {
+                    continue;
+                }
+                Button[] botoes = ((Button[])tela.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela) ?? new Button[0]).Where(b => b != null).ToArray();
+                if (botoes.Length > 0 && respondidos.Add(tela))
                 {
                     lock (Mensagens)
                     {
                         Mensagens.Add((string)texto.GetValue(tela));
                     }
-                    Button[] botoes = ((Button[])tela.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela)).Where(b => b != null).ToArray();
                     Button botao = botoes.FirstOrDefault(b => b.DialogResult == Resposta) ?? botoes[0];
                     tela.BeginInvoke(new Action(botao.PerformClick));
                 }
