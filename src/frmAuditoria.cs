@@ -23,6 +23,9 @@ namespace Invetario_Retaguarda
         public frmAuditoria()
         {
             InitializeComponent();
+            // Mono sizes an empty ToolStripTextBox to its text (already 0 wide here); keep the designer's width.
+            txtCodBarras.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
+            txtSKU.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
         }
 
         /// <summary>
