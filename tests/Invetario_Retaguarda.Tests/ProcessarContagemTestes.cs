@@ -41,6 +41,8 @@ namespace Invetario_Retaguarda.Tests
                 tela = Abre<frmProcessarContagem>();
             }
             int respostas = Mensagens.Count;
+            // A mark that only the thread's last listing clears: until then the thread still uses the screen.
+            Campo<ListView>(tela, "listView2").Items.Add("");
             Clica(tela, "btnProcessar");
             Espera(() => Mensagens.Count > respostas && !Campo<Panel>(tela, "painelProgresso").Visible && Processados.SequenceEqual(processados)
                 && NaoProcessados.Length + processados.Length == Directory.GetFiles(PastaContagens).Length);

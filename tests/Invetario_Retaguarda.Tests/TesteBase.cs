@@ -120,8 +120,12 @@ namespace Invetario_Retaguarda.Tests
             while (!pronto())
             {
                 Assert.True(DateTime.Now < limite, "tempo esgotado");
-                Application.DoEvents();
                 Responde();
+                // Mono's X11 driver can hang if this thread pumps while another thread's message box closes.
+                if (!Application.OpenForms.Cast<Form>().ToList().Any(t => t.InvokeRequired))
+                {
+                    Application.DoEvents();
+                }
                 Thread.Sleep(10);
             }
         }
