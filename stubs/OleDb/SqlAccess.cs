@@ -40,16 +40,25 @@ namespace System.Data.OleDb
             while ((top = Regex.Match(sql, @"\bSELECT\s+TOP\s+(\d+)\s+", Opcoes)).Success)
             {
                 int inicio = top.Index + top.Length;
-                int fim = inicio;
-                int nivel = 0;
-                while (fim < sql.Length && !(nivel == 0 && (sql[fim] == ')' || sql[fim] == ';')))
-                {
-                    nivel += sql[fim] == '(' ? 1 : sql[fim] == ')' ? -1 : 0;
-                    fim++;
-                }
+                int fim = FimDoNivel(sql, inicio);
                 sql = sql.Substring(0, top.Index) + "SELECT " + sql.Substring(inicio, fim - inicio) + " LIMIT " + top.Groups[1].Value + sql.Substring(fim);
             }
             return sql;
+        }
+
+        /// <summary>
+        /// Where the text from inicio ends at its own level: the first ')' or ';' outside the parentheses it opens.
+        /// </summary>
+        private static int FimDoNivel(string sql, int inicio)
+        {
+            int fim = inicio;
+            int nivel = 0;
+            while (fim < sql.Length && !(nivel == 0 && (sql[fim] == ')' || sql[fim] == ';')))
+            {
+                nivel += sql[fim] == '(' ? 1 : sql[fim] == ')' ? -1 : 0;
+                fim++;
+            }
+            return fim;
         }
 
         /// <summary>
@@ -61,14 +70,7 @@ namespace System.Data.OleDb
             foreach (Match de in Regex.Matches(sql, @"\bFROM\s*\((?=\s*SELECT\b)", Opcoes).Cast<Match>().Reverse())
             {
                 int abre = de.Index + de.Length - 1;
-                int fecha = abre;
-                int nivel = 0;
-                do
-                {
-                    nivel += sql[fecha] == '(' ? 1 : sql[fecha] == ')' ? -1 : 0;
-                    fecha++;
-                }
-                while (nivel > 0);
+                int fecha = FimDoNivel(sql, abre + 1) + 1;
                 if (Regex.IsMatch(sql.Substring(fecha), @"^\s*(WHERE\b|GROUP\b|ORDER\b|HAVING\b|UNION\b|\)|;|$)", Opcoes))
                 {
                     Match tabela = Regex.Match(sql.Substring(abre, fecha - abre), @"\bFROM\s+(\w+)(?:\s+(?:AS\s+)?(?!(?:WHERE|GROUP|ORDER|HAVING)\b)(\w+))?", Opcoes);
