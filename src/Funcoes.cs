@@ -19,23 +19,36 @@ namespace Invetario_Retaguarda
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\DB\Inventario.mdb";
         }
 
-        public DataTable RetornaTabelaAccess(string sql)
+        /// <summary>
+        /// Runs a query; each value of parametros is bound, in order, to a "?" of the SQL.
+        /// </summary>
+        public DataTable RetornaTabelaAccess(string sql, params object[] parametros)
         {
             DataTable tabela = new DataTable();
             using (OleDbConnection conexao = new OleDbConnection(StringConexaoAccess()))
             {
                 conexao.Open();
-                new OleDbDataAdapter(sql, conexao).Fill(tabela);
+                OleDbDataAdapter adaptador = new OleDbDataAdapter(sql, conexao);
+                foreach (object parametro in parametros)
+                {
+                    adaptador.SelectCommand.Parameters.AddWithValue("?", parametro);
+                }
+                adaptador.Fill(tabela);
             }
             return tabela;
         }
 
-        public void ExecutaScript(string sql)
+        public void ExecutaScript(string sql, params object[] parametros)
         {
             using (OleDbConnection conexao = new OleDbConnection(StringConexaoAccess()))
             {
                 conexao.Open();
-                new OleDbCommand(sql, conexao).ExecuteNonQuery();
+                OleDbCommand comando = new OleDbCommand(sql, conexao);
+                foreach (object parametro in parametros)
+                {
+                    comando.Parameters.AddWithValue("?", parametro);
+                }
+                comando.ExecuteNonQuery();
             }
         }
 

@@ -4,8 +4,11 @@ namespace Invetario_Retaguarda
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
+    using System.Linq;
     using System.Text;
+    using System.Text.RegularExpressions;
     using System.Threading;
     using System.Windows.Forms;
 
@@ -300,7 +303,7 @@ namespace Invetario_Retaguarda
             }
             catch(Exception err2)
             {
-
+                MessageBox.Show("Não foi possível listar os arquivos de contagem.\n\n" + err2.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
@@ -358,12 +361,30 @@ namespace Invetario_Retaguarda
         }
 
 
+        /// <summary>
+        /// A count file's field as SQL reads it: 'text' (a quote doubled inside it), NULL or a number.
+        /// </summary>
+        private static object ValorSql(string campo)
+        {
+            campo = campo.Trim();
+            if (campo.Length > 1 && campo.StartsWith("'") && campo.EndsWith("'"))
+            {
+                return campo.Substring(1, campo.Length - 2).Replace("''", "'");
+            }
+            if (campo.ToUpper() == "NULL")
+            {
+                return DBNull.Value;
+            }
+            return decimal.Parse(campo, NumberStyles.Float, CultureInfo.InvariantCulture);
+        }
+
         private void ProcessaArquivos()
         {
          
              string text = "";
              string arquivo = "";
              int numero_linha = 0;
+             StreamReader arquivoLido = null;
 
             try
             {
@@ -401,6 +422,9 @@ namespace Invetario_Retaguarda
                             existe = false;
                             bool processado;
                             processado = false;
+                            // An audit file refused for want of its count: no success is told for the run.
+                            bool recusado;
+                            recusado = false;
 
                             DirectoryInfo df = new DirectoryInfo(Application.StartupPath + @"\Contagens");
                             FileInfo[] files = df.GetFiles("*.*");
@@ -423,7 +447,7 @@ namespace Invetario_Retaguarda
                                     {
                                         contaArquivo++;
 
-                                        StreamReader arquivoLido = new StreamReader(file.FullName.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+                                        arquivoLido = new StreamReader(file.FullName.ToString(), Encoding.GetEncoding("ISO-8859-1"));
                                         while (!arquivoLido.EndOfStream)
                                         {
                                             string linha;
@@ -434,42 +458,45 @@ namespace Invetario_Retaguarda
                                             text = linha;
                                             numero_linha++;
 
-                                            dados = linha.Split(char.Parse(","));
+                                            // Each field is an SQL value: 'text' (a comma inside the quotes belongs to it), a number or NULL.
+                                            dados = Regex.Split(linha, ",(?=(?:[^']*'[^']*')*[^']*$)");
+                                            object[] registro = dados.Select(ValorSql).Concat(new object[] { idInventario }).ToArray();
+                                            string marcadores = string.Join(",", registro.Select(v => "?"));
 
                                             if (dados[13].Trim() == "0")
                                             {
-                                                if (func.RetornaTabelaAccess("select * from INVENTARIAR where COD_BARRAS = " + dados[5] +
-                                                    " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                    " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                    " and contagem = " + dados[12].Trim() + " and inventario = " + idInventario).Rows.Count > 0)
+                                                if (func.RetornaTabelaAccess("select * from INVENTARIAR where COD_BARRAS = ?" +
+                                                    " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                    " and lote = ? and validade = ? and serie = ?" +
+                                                    " and contagem = ? and inventario = ?", registro[5], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario).Rows.Count > 0)
                                                     existe = true;
                                                 else
                                                     existe = false;
 
                                                 if (gravado == false)
                                                 {
-                                                    if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = " + dados[0] +
-                                                        " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                        " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                        " and contagem = " + dados[12].Trim() + " and inventario = " + idInventario).Rows.Count > 0)
+                                                    if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = ?" +
+                                                        " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                        " and lote = ? and validade = ? and serie = ?" +
+                                                        " and contagem = ? and inventario = ?", registro[0], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario).Rows.Count > 0)
                                                     {
                                                         if (MessageBox.Show("O arquivo:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                         {
                                                             if (existe == true)
                                                             {
-                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + " + dados[7] +
-                                                                    " where COD_BARRAS = " + dados[5] +
-                                                                    " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                                    " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                                    " and contagem = " + dados[12] + " and inventario = " + idInventario);
+                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + ?" +
+                                                                    " where COD_BARRAS = ?" +
+                                                                    " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                                    " and lote = ? and validade = ? and serie = ?" +
+                                                                    " and contagem = ? and inventario = ?", registro[7], registro[5], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario);
 
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
                                                                 gravado = true;
                                                             }
                                                             else
                                                             {
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
                                                                 gravado = true;
                                                             }
                                                         }
@@ -483,19 +510,19 @@ namespace Invetario_Retaguarda
                                                     {
                                                         if (existe == true)
                                                         {
-                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + " + dados[7] +
-                                                                " where COD_BARRAS = " + dados[5] +
-                                                                " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                                " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                                " and contagem = " + dados[12] + " and inventario = " + idInventario);
+                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + ?" +
+                                                                " where COD_BARRAS = ?" +
+                                                                " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                                " and lote = ? and validade = ? and serie = ?" +
+                                                                " and contagem = ? and inventario = ?", registro[7], registro[5], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario);
 
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
                                                             gravado = true;
                                                         }
                                                         else
                                                         {
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
                                                             gravado = true;
                                                         }
 
@@ -505,19 +532,19 @@ namespace Invetario_Retaguarda
                                                 {
                                                     if (existe == true)
                                                     {
-                                                        func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + " + dados[7] +
-                                                            " where COD_BARRAS = " + dados[5] +
-                                                            " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                            " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                            " and contagem = " + dados[12] + " and inventario = " + idInventario);
+                                                        func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + ?" +
+                                                            " where COD_BARRAS = ?" +
+                                                            " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                            " and lote = ? and validade = ? and serie = ?" +
+                                                            " and contagem = ? and inventario = ?", registro[7], registro[5], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario);
 
-                                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
                                                         gravado = true;
                                                     }
                                                     else
                                                     {
-                                                        func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
-                                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                        func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
+                                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
                                                         gravado = true;
                                                     }
 
@@ -526,28 +553,28 @@ namespace Invetario_Retaguarda
                                             }
                                             else if (dados[13].Trim() == "1")
                                             {
-                                                if (func.RetornaTabelaAccess("select * from INVENTARIAR where localizacao1 = " + dados[2] +
-                                                    " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                    " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                    " and contagem = " + dados[12] + " and auditoria = 0 and inventario = " + idInventario).Rows.Count > 0)
+                                                if (func.RetornaTabelaAccess("select * from INVENTARIAR where localizacao1 = ?" +
+                                                    " and localizacao2 = ? and localizacao3 = ?" +
+                                                    " and lote = ? and validade = ? and serie = ?" +
+                                                    " and contagem = ? and auditoria = 0 and inventario = ?", registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario).Rows.Count > 0)
                                                 {
 
                                                     if (gravado == false)
                                                     {
-                                                        if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = " + dados[0] +
-                                                            " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                            " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                            " and contagem = " + dados[12] + " and auditoria = " + dados[13].Trim() + " and inventario = " + idInventario).Rows.Count > 0)
+                                                        if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = ?" +
+                                                            " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                            " and lote = ? and validade = ? and serie = ?" +
+                                                            " and contagem = ? and auditoria = ? and inventario = ?", registro[0], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], registro[13], idInventario).Rows.Count > 0)
                                                         {
                                                             if (MessageBox.Show("O arquivo de auditoria:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo de auditoria já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                             {
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD_AUDITORIA,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD_AUDITORIA,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
 
-                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + " + dados[7] +
-                                                                    " where COD_BARRAS = " + dados[5] +
-                                                                    " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                                    " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                                    " and contagem = " + dados[12] + " and inventario = " + idInventario);
+                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + ?" +
+                                                                    " where COD_BARRAS = ?" +
+                                                                    " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                                    " and lote = ? and validade = ? and serie = ?" +
+                                                                    " and contagem = ? and inventario = ?", registro[7], registro[5], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario);
                                                                 gravado = true;
                                                             }
                                                             else
@@ -558,32 +585,34 @@ namespace Invetario_Retaguarda
                                                         }
                                                         else
                                                         {
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD_AUDITORIA,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD_AUDITORIA,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
 
-                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + " + dados[7] +
-                                                                " where COD_BARRAS = " + dados[5] +
-                                                                " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                                " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                                " and contagem = " + dados[12] + " and inventario = " + idInventario);
+                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + ?" +
+                                                                " where COD_BARRAS = ?" +
+                                                                " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                                " and lote = ? and validade = ? and serie = ?" +
+                                                                " and contagem = ? and inventario = ?", registro[7], registro[5], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario);
                                                             gravado = true;
                                                         }
 
                                                     }
                                                     else
                                                     {
-                                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD_AUDITORIA,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + linha + "," + idInventario + ")");
+                                                        func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD_AUDITORIA,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
 
-                                                        func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + " + dados[7] +
-                                                            " where COD_BARRAS = " + dados[5] +
-                                                            " and localizacao1 = " + dados[2] + " and localizacao2 = " + dados[3] + " and localizacao3 = " + dados[4] +
-                                                            " and lote =" + dados[8] + " and validade = " + dados[9] + " and serie =" + dados[10] +
-                                                            " and contagem = " + dados[12] + " and inventario = " + idInventario);
+                                                        func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + ?" +
+                                                            " where COD_BARRAS = ?" +
+                                                            " and localizacao1 = ? and localizacao2 = ? and localizacao3 = ?" +
+                                                            " and lote = ? and validade = ? and serie = ?" +
+                                                            " and contagem = ? and inventario = ?", registro[7], registro[5], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario);
                                                         gravado = true;
                                                     }
                                                 }
                                                 else
                                                 {
                                                     MessageBox.Show("Para o processamento de um arquivo de auditoria é necessário de que o arquivo de contagem da mesma localização, tenha sido processado anterioemente.\n\nO arquivo " + file.Name + " não será processado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                    gravado = false;
+                                                    recusado = true;
                                                     break;
                                                 }
                                             }
@@ -612,7 +641,7 @@ namespace Invetario_Retaguarda
                                     {
                                         contaArquivo++;
 
-                                        StreamReader arquivoLido = new StreamReader(file.FullName.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+                                        arquivoLido = new StreamReader(file.FullName.ToString(), Encoding.GetEncoding("ISO-8859-1"));
                                         while (!arquivoLido.EndOfStream)
                                         {
                                             string linha;
@@ -643,9 +672,9 @@ namespace Invetario_Retaguarda
                                                     cod_sem_digito_verificador = dados[3].Replace(".", "");
                                                 }
 
-                                                if (func.RetornaTabelaAccess("select * from INVENTARIAR where COD_BARRAS = '" + cod_sem_digito_verificador +
-                                                    "' and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                    "' and contagem = 1 and inventario = " + idInventario).Rows.Count > 0)
+                                                if (func.RetornaTabelaAccess("select * from INVENTARIAR where COD_BARRAS = ?" +
+                                                    " and localizacao1 = ? and localizacao2 = ?" +
+                                                    " and contagem = 1 and inventario = ?", cod_sem_digito_verificador, dados[1], dados[2], idInventario).Rows.Count > 0)
                                                     existe = true;
                                                 else
                                                     existe = false;
@@ -657,30 +686,30 @@ namespace Invetario_Retaguarda
                                                 {
                                                     if (gravado == false)
                                                     {
-                                                        if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = " + dados[0] +
-                                                            " and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                            "' and contagem = 1 and inventario = " + idInventario).Rows.Count > 0)
+                                                        if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = ?" +
+                                                            " and localizacao1 = ? and localizacao2 = ?" +
+                                                            " and contagem = 1 and inventario = ?", ValorSql(dados[0]), dados[1], dados[2], idInventario).Rows.Count > 0)
                                                         {
                                                             if (MessageBox.Show("O arquivo:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador e localização de outro arquivo já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                             {
                                                                 if (existe == true)
                                                                 {
-                                                                    func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + " + dados[4] +
-                                                                        " where COD_BARRAS = '" + cod_sem_digito_verificador +
-                                                                        "' and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                                        "' and contagem = 1 and inventario = " + idInventario);
+                                                                    func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + ?" +
+                                                                        " where COD_BARRAS = ?" +
+                                                                        " and localizacao1 = ? and localizacao2 = ?" +
+                                                                        " and contagem = 1 and inventario = ?", ValorSql(dados[4]), cod_sem_digito_verificador, dados[1], dados[2], idInventario);
 
-                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                        dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                        ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
                                                                     gravado = true;
                                                                 }
                                                                 else
                                                                 {
-                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                        dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                        ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
 
-                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                        dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                        ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
                                                                     gravado = true;
                                                                 }
 
@@ -695,22 +724,22 @@ namespace Invetario_Retaguarda
                                                         {
                                                             if (existe == true)
                                                             {
-                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + " + dados[4] +
-                                                                    " where COD_BARRAS = '" + cod_sem_digito_verificador +
-                                                                    "' and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                                    "' and contagem = 1 and inventario = " + idInventario);
+                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + ?" +
+                                                                    " where COD_BARRAS = ?" +
+                                                                    " and localizacao1 = ? and localizacao2 = ?" +
+                                                                    " and contagem = 1 and inventario = ?", ValorSql(dados[4]), cod_sem_digito_verificador, dados[1], dados[2], idInventario);
 
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                    dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                    ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
                                                                 gravado = true;
                                                             }
                                                             else
                                                             {
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                    dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                    ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
 
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                    dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                    ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
                                                                 gravado = true;
                                                             }
 
@@ -721,22 +750,22 @@ namespace Invetario_Retaguarda
                                                     {
                                                         if (existe == true)
                                                         {
-                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + " + dados[4] +
-                                                                " where COD_BARRAS = '" + cod_sem_digito_verificador +
-                                                                "' and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                                "' and contagem = 1 and inventario = " + idInventario);
+                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD =  IIf(qtd Is Null, 0, qtd) + ?" +
+                                                                " where COD_BARRAS = ?" +
+                                                                " and localizacao1 = ? and localizacao2 = ?" +
+                                                                " and contagem = 1 and inventario = ?", ValorSql(dados[4]), cod_sem_digito_verificador, dados[1], dados[2], idInventario);
 
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
                                                             gravado = true;
                                                         }
                                                         else
                                                         {
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
 
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (" +
-                                                                dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "'," + dados[4] + ",1," + idInventario + ",'" + DateTime.Now.ToShortDateString() + "')");
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD,CONTAGEM,INVENTARIO,DATA) VALUES (?,?,?,?,?,?,1,?,?)",
+                                                                ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), ValorSql(dados[4]), idInventario, DateTime.Now.ToShortDateString());
                                                             gravado = true;
                                                         }
 
@@ -745,24 +774,24 @@ namespace Invetario_Retaguarda
                                                 }
                                                 else
                                                 {
-                                                    if (func.RetornaTabelaAccess("select * from INVENTARIAR where localizacao1 = '" + dados[1] +
-                                                        "' and localizacao2 = '" + dados[2] + "' and contagem = 1 and inventario = " + idInventario).Rows.Count > 0)
+                                                    if (func.RetornaTabelaAccess("select * from INVENTARIAR where localizacao1 = ?" +
+                                                        " and localizacao2 = ? and contagem = 1 and inventario = ?", dados[1], dados[2], idInventario).Rows.Count > 0)
                                                     {
                                                         if (gravado == false)
                                                         {
-                                                            if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = " + dados[0] +
-                                                                " and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                                "' and contagem = 1 and auditoria = 1 and inventario = " + idInventario).Rows.Count > 0)
+                                                            if (func.RetornaTabelaAccess("select * from INVENTARIAR_GRP where id_operador = ?" +
+                                                                " and localizacao1 = ? and localizacao2 = ?" +
+                                                                " and contagem = 1 and auditoria = 1 and inventario = ?", ValorSql(dados[0]), dados[1], dados[2], idInventario).Rows.Count > 0)
                                                             {
                                                                 if (MessageBox.Show("O arquivo de auditoria:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo de auditoria já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                                 {
-                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD_AUDITORIA,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" +
-                                                                        dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "','" + dados[4] + "',1,'1'," + idInventario + ")");
+                                                                    func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD_AUDITORIA,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (?,?,?,?,?,?,1,'1',?)",
+                                                                        ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), dados[4], idInventario);
 
-                                                                    func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + " + dados[4] +
-                                                                        " where COD_BARRAS = '" + cod_sem_digito_verificador +
-                                                                        "' and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                                        "' and contagem = 1 and inventario = " + idInventario);
+                                                                    func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + ?" +
+                                                                        " where COD_BARRAS = ?" +
+                                                                        " and localizacao1 = ? and localizacao2 = ?" +
+                                                                        " and contagem = 1 and inventario = ?", ValorSql(dados[4]), cod_sem_digito_verificador, dados[1], dados[2], idInventario);
                                                                     gravado = true;
                                                                 }
                                                                 else
@@ -773,25 +802,25 @@ namespace Invetario_Retaguarda
                                                             }
                                                             else
                                                             {
-                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD_AUDITORIA,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" +
-                                                                    dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "','" + dados[4] + "',1,'1'," + idInventario + ")");
+                                                                func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD_AUDITORIA,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (?,?,?,?,?,?,1,'1',?)",
+                                                                    ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), dados[4], idInventario);
 
-                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + " + dados[4] +
-                                                                    " where COD_BARRAS = '" + cod_sem_digito_verificador +
-                                                                    "' and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                                    "' and contagem = 1 and inventario = " + idInventario);
+                                                                func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + ?" +
+                                                                    " where COD_BARRAS = ?" +
+                                                                    " and localizacao1 = ? and localizacao2 = ?" +
+                                                                    " and contagem = 1 and inventario = ?", ValorSql(dados[4]), cod_sem_digito_verificador, dados[1], dados[2], idInventario);
                                                                 gravado = true;
                                                             }
                                                         }
                                                         else
                                                         {
-                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD_AUDITORIA,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" +
-                                                                dados[0] + ",'" + dados[1] + "','" + dados[2] + "','" + cod_sem_digito_verificador + "','" + dados[3].Replace(".", "") + "','" + dados[4] + "',1,'1'," + idInventario + ")");
+                                                            func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD_AUDITORIA,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (?,?,?,?,?,?,1,'1',?)",
+                                                                ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), dados[4], idInventario);
 
-                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + " + dados[4] +
-                                                                " where COD_BARRAS = '" + cod_sem_digito_verificador +
-                                                                "' and localizacao1 = '" + dados[1] + "' and localizacao2 = '" + dados[2] +
-                                                                "' and contagem = 1 and inventario = " + idInventario);
+                                                            func.ExecutaScript("UPDATE INVENTARIAR SET QTD_AUDITORIA =  IIf(qtd_auditoria Is Null, 0, qtd_auditoria) + ?" +
+                                                                " where COD_BARRAS = ?" +
+                                                                " and localizacao1 = ? and localizacao2 = ?" +
+                                                                " and contagem = 1 and inventario = ?", ValorSql(dados[4]), cod_sem_digito_verificador, dados[1], dados[2], idInventario);
                                                             gravado = true;
                                                         }
 
@@ -799,6 +828,8 @@ namespace Invetario_Retaguarda
                                                     else
                                                     {
                                                         MessageBox.Show("Para o processamento de um arquivo de auditoria é necessário de que o arquivo de contagem da mesma localização, tenha sido processado anterioemente.\n\nO arquivo " + file.Name + " não será processado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                        gravado = false;
+                                                        recusado = true;
                                                         break;
                                                     }
 
@@ -837,7 +868,7 @@ namespace Invetario_Retaguarda
                                 processado = false;
                             }
 
-                            if (processado == true)
+                            if (processado == true && recusado == false)
                             {
 
                                 MessageBox.Show("Processamento realizado com sucesso!!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -862,7 +893,12 @@ namespace Invetario_Retaguarda
             }
             finally
             {
+                if (arquivoLido != null)
+                {
+                    arquivoLido.Dispose();
+                }
                 painelProgresso.Invoke((new Action(() => painelProgresso.Visible = false)));
+                btnProcessar.Invoke((new Action(() => btnProcessar.Enabled = true)));
                 listView1.Invoke((new Action(() => listView1.Clear())));
                 listView2.Invoke((new Action(() => listView2.Clear())));
                 DirectoryInfo df = new DirectoryInfo(Application.StartupPath + @"\Contagens");
@@ -884,6 +920,8 @@ namespace Invetario_Retaguarda
         private void btnProcessar_Click(object sender, EventArgs e)
         {
             painelProgresso.Visible = true;
+            // One run at a time: the run's thread enables the button again when it ends.
+            btnProcessar.Enabled = false;
             Thread work;
             work = new Thread(ProcessaArquivos);
             work.Start();

@@ -93,6 +93,11 @@ namespace Invetario_Retaguarda.Tests
             Assert.Equal("7", Valor("SELECT QTD_AUDITORIA FROM INVENTARIAR WHERE COD_BARRAS = '7891'"));
             Assert.Equal("7", Valor("SELECT QTD_AUDITORIA FROM INVENTARIAR_GRP WHERE AUDITORIA = 1 AND ID_OPERADOR = 2"));
             Assert.Empty(NaoProcessados);
+
+            // A comma between quotes belongs to the value.
+            Arquivo("CONT2.txt", "1,'14/12/2026','R01','P01','N1','7892','SKU2',1,'L,2','','','1',1,0");
+            Processa("AUD1.txt.ok", "CONT1.txt.ok", "CONT2.txt.ok");
+            Assert.Equal("1", Valor("SELECT QTD FROM INVENTARIAR WHERE LOTE = 'L,2'"));
         }
 
         [Fact]
@@ -103,6 +108,26 @@ namespace Invetario_Retaguarda.Tests
             Assert.StartsWith("Para o processamento de um arquivo de auditoria", Mensagens[0]);
             Assert.Equal(new[] { "AUD1.txt" }, NaoProcessados);
             Assert.Equal("0", Valor("SELECT COUNT(*) FROM INVENTARIAR_GRP"));
+
+            // Refused at its second line: the file stays to be processed, and no success is told.
+            Conta(1, "R01", "P01", "N1", "7891", "SKU1", "8", 1);
+            Arquivo("AUD1.txt", "2,'14/12/2026','R01','P01','N1','7891','SKU1',7,'','','','1',1,1",
+                "2,'14/12/2026','R02','P01','N1','7891','SKU1',7,'','','','1',1,1");
+            Processa();
+            Assert.Equal(new[] { "AUD1.txt" }, NaoProcessados);
+            Assert.StartsWith("Para o processamento de um arquivo de auditoria", Mensagens.Last());
+        }
+
+        [Fact]
+        public void ProcessarNaoRodaDuasVezesAoMesmoTempo()
+        {
+            Arquivo("CONT1.txt", "1,'14/12/2026','R01','P01','N1','7891','SKU1',5,'','','','1',1,0");
+            tela = Abre<frmProcessarContagem>();
+            Campo<Button>(tela, "btnProcessar").PerformClick();
+            Processa("CONT1.txt.ok");
+            Assert.Equal(new[] { "Processamento realizado com sucesso!!" }, Mensagens);
+            Assert.Equal("1", Valor("SELECT COUNT(*) FROM INVENTARIAR_GRP"));
+            Assert.True(Campo<Button>(tela, "btnProcessar").Enabled);
         }
 
         [Fact]
@@ -131,6 +156,16 @@ namespace Invetario_Retaguarda.Tests
             DataRow linha = func.RetornaTabelaAccess("SELECT QTD, QTD_AUDITORIA, SKU, CONTAGEM FROM INVENTARIAR WHERE COD_BARRAS = '7891' AND LOCALIZACAO1 = 'R01' AND LOCALIZACAO2 = 'P01'").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "7", "6", "7891", 1L }, linha.ItemArray);
             Assert.Equal("2", Valor("SELECT COUNT(*) FROM INVENTARIAR_GRP WHERE AUDITORIA = 0"));
+
+            Arquivo("C2.txt", "1;D'AGUA;P01;7891;3");
+            Processa("AUD1.txt.ok", "C1.txt.ok", "C2.txt.ok");
+            Assert.Equal("3", Valor("SELECT QTD FROM INVENTARIAR WHERE LOCALIZACAO1 = 'D''AGUA'"));
+
+            // Refused at its second line: the file stays to be processed, and no success is told.
+            Arquivo("AUD2.txt", "1;R01;P01;7891;1", "1;R09;P01;7891;1");
+            Processa("AUD1.txt.ok", "C1.txt.ok", "C2.txt.ok");
+            Assert.Equal(new[] { "AUD2.txt" }, NaoProcessados);
+            Assert.StartsWith("Para o processamento de um arquivo de auditoria", Mensagens.Last());
         }
 
         [Fact]
