@@ -40,7 +40,7 @@ namespace Invetario_Retaguarda
         /// <summary>
         /// Returns the text unchanged after checking that it parses as an invariant-culture number,
         /// so it can be placed unquoted in SQL. Empty or non-numeric input throws FormatException,
-        /// which the callers' catch blocks absorb.
+        /// which the callers' catch blocks report.
         /// </summary>
         private static string Numero(object valor)
         {
@@ -121,10 +121,12 @@ namespace Invetario_Retaguarda
                     {
                         // Commits the cell being edited so its value is seen by the loop.
                         this.dgvAuditoria.EndEdit();
+                        int linhasComErro = 0;
                         for (int i = 0; i < dgvAuditoria.Rows.Count; i++)
                         {
                             // A failure on one row, such as a non-numeric CONTAGEM or a missing
-                            // ID, skips only that row; the other rows are still saved.
+                            // ID, skips only that row; the other rows are still saved, and the
+                            // closing message tells how many rows were not.
                             try
                             {
                                 // A non-empty cell means the operator typed a value, so the audit
@@ -140,22 +142,20 @@ namespace Invetario_Retaguarda
                                         // value is null, so Convert.ToDecimal never receives an
                                         // empty value.
                                         decimal qtd = Convert.ToDecimal(func.RetornaTabelaAccess("SELECT IIF(ISNULL(SUM(QTD_AUDITORIA)),0, SUM(QTD_AUDITORIA)) FROM INVENTARIAR_GRP WHERE AUDITORIA = 1 AND COD_BARRAS = '" + Texto(dgvAuditoria["Código de Barras", i].Value) + "' AND LOCALIZACAO1 = '" + Texto(dgvAuditoria["Localização 1", i].Value) + "' AND LOCALIZACAO2 = '" + Texto(dgvAuditoria["Localização 2", i].Value) + "' AND LOCALIZACAO3 = '" + Texto(dgvAuditoria["Localização 3", i].Value) + "' AND LOTE = '" + Texto(dgvAuditoria["LOTE", i].Value) + "' AND VALIDADE = '" + Texto(dgvAuditoria["VALIDADE", i].Value) + "' AND SERIE = '" + Texto(dgvAuditoria["SERIE", i].Value) + "' AND CONTAGEM = " + Numero(dgvAuditoria["CONTAGEM", i].Value) + "").Rows[0][0].ToString());
-                                        // Only the first matching record is updated. The ID must
-                                        // fit in Int16, otherwise the conversion throws and this
-                                        // row is skipped.
-                                        Int16 id = Convert.ToInt16(func.RetornaTabelaAccess("SELECT TOP 1 ID FROM INVENTARIAR_GRP WHERE AUDITORIA = 1 AND COD_BARRAS = '" + Texto(dgvAuditoria["Código de Barras", i].Value) + "' AND LOCALIZACAO1 = '" + Texto(dgvAuditoria["Localização 1", i].Value) + "' AND LOCALIZACAO2 = '" + Texto(dgvAuditoria["Localização 2", i].Value) + "' AND LOCALIZACAO3 = '" + Texto(dgvAuditoria["Localização 3", i].Value) + "' AND LOTE = '" + Texto(dgvAuditoria["LOTE", i].Value) + "' AND VALIDADE = '" + Texto(dgvAuditoria["VALIDADE", i].Value) + "' AND SERIE = '" + Texto(dgvAuditoria["SERIE", i].Value) + "' AND CONTAGEM = " + Numero(dgvAuditoria["CONTAGEM", i].Value) + "").Rows[0][0].ToString());
+                                        // Only the first matching record is updated.
+                                        int id = Convert.ToInt32(func.RetornaTabelaAccess("SELECT TOP 1 ID FROM INVENTARIAR_GRP WHERE AUDITORIA = 1 AND COD_BARRAS = '" + Texto(dgvAuditoria["Código de Barras", i].Value) + "' AND LOCALIZACAO1 = '" + Texto(dgvAuditoria["Localização 1", i].Value) + "' AND LOCALIZACAO2 = '" + Texto(dgvAuditoria["Localização 2", i].Value) + "' AND LOCALIZACAO3 = '" + Texto(dgvAuditoria["Localização 3", i].Value) + "' AND LOTE = '" + Texto(dgvAuditoria["LOTE", i].Value) + "' AND VALIDADE = '" + Texto(dgvAuditoria["VALIDADE", i].Value) + "' AND SERIE = '" + Texto(dgvAuditoria["SERIE", i].Value) + "' AND CONTAGEM = " + Numero(dgvAuditoria["CONTAGEM", i].Value) + "").Rows[0][0].ToString());
                                         // Both branches leave qtd equal to the new value; for
                                         // example, with qtd 10 and a new value of 7, qtd becomes
                                         // 10 - (10 - 7) = 7.
-                                        if (qtd > Convert.ToDecimal(dgvAuditoria["Auditoria Novo Valor", i].Value.ToString()))
+                                        if (qtd > Convert.ToDecimal(Numero(dgvAuditoria["Auditoria Novo Valor", i].Value), CultureInfo.InvariantCulture))
                                         {
-                                            qtd -= (qtd - Convert.ToDecimal(dgvAuditoria["Auditoria Novo Valor", i].Value.ToString()));
+                                            qtd -= (qtd - Convert.ToDecimal(Numero(dgvAuditoria["Auditoria Novo Valor", i].Value), CultureInfo.InvariantCulture));
                                         }
-                                        else if (qtd < Convert.ToDecimal(dgvAuditoria["Auditoria Novo Valor", i].Value.ToString()))
+                                        else if (qtd < Convert.ToDecimal(Numero(dgvAuditoria["Auditoria Novo Valor", i].Value), CultureInfo.InvariantCulture))
                                         {
-                                            qtd += (Convert.ToDecimal(dgvAuditoria["Auditoria Novo Valor", i].Value.ToString()) - qtd);
+                                            qtd += (Convert.ToDecimal(Numero(dgvAuditoria["Auditoria Novo Valor", i].Value), CultureInfo.InvariantCulture) - qtd);
                                         }
-                                        func.ExecutaScript("UPDATE INVENTARIAR_GRP SET QTD_AUDITORIA = '" + qtd + "' WHERE ID = " + id + "");
+                                        func.ExecutaScript("UPDATE INVENTARIAR_GRP SET QTD_AUDITORIA = '" + qtd.ToString(CultureInfo.InvariantCulture) + "' WHERE ID = " + id + "");
                                     }
                                     else
                                     {
@@ -180,9 +180,17 @@ namespace Invetario_Retaguarda
                             }
                             catch (Exception)
                             {
+                                linhasComErro++;
                             }
                         }
-                        MessageBox.Show("Dados gravados com sucesso!");
+                        if (linhasComErro == 0)
+                        {
+                            MessageBox.Show("Dados gravados com sucesso!");
+                        }
+                        else
+                        {
+                            MessageBox.Show("Não foi possível gravar " + linhasComErro + " linha(s); as demais foram gravadas.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                         // Reload with the saved filter so the grid shows the stored values and the
                         // input column is empty again.
                         tabelaItens = func.RetornaTabelaAccess("SELECT A.COD_BARRAS AS [Código de Barras], A.SKU, B.DESCRICAO AS [Descrição], A.QTD, A.QTD_AUDITORIA AS [QTD Auditoria], '' AS [Auditoria Novo Valor],  A.DATA AS Data, A.LOCALIZACAO1 AS [Localização 1], A.LOCALIZACAO2 AS [Localização 2], A.LOCALIZACAO3 AS [Localização 3],  A.LOTE, A.VALIDADE, A.SERIE, A.STATUS, A.INVENTARIO, A.CONTAGEM, A.AUDITORIA, A.ID, A.ID_OPERADOR FROM (INVENTARIAR A LEFT JOIN ITENS B ON A.COD_BARRAS = B.COD_BARRAS) where A.INVENTARIO = " + inventario + " " + filtro);
@@ -194,13 +202,15 @@ namespace Invetario_Retaguarda
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception erro)
             {
+                MessageBox.Show("Ocorreu um erro ao gravar os dados de auditoria.\n\n" + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
+            string filtroAnterior = filtro;
             try
             {
                 // A count round or a barcode is required; SKU alone is not enough to filter.
@@ -211,8 +221,8 @@ namespace Invetario_Retaguarda
                     filtro = "";
                     if (cmbContagem.Text != "")
                     {
-                        // Non-numeric text throws here and the filter is abandoned without a
-                        // message.
+                        // Non-numeric text throws here; the catch below keeps the last filter
+                        // and says why.
                         filtro += " and A.contagem = " + Numero(cmbContagem.Text) + "";
                     }
                     if (txtCodBarras.Text != "")
@@ -231,8 +241,10 @@ namespace Invetario_Retaguarda
                     MessageBox.Show("Para filtrar é necessário de que uma contagem ou um código de barras seja preenchido.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception)
+            catch (Exception erro)
             {
+                filtro = filtroAnterior;
+                MessageBox.Show("Não foi possível filtrar.\n\n" + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -277,8 +289,8 @@ namespace Invetario_Retaguarda
             // Editing controls are reused between cells, so the handler is removed first;
             // otherwise it would be attached again on every edit.
             e.Control.KeyPress -= new KeyPressEventHandler(Column1_KeyPress);
-            // Only edits in column 0 get the numeric key filter.
-            if (dgvAuditoria.CurrentCell.ColumnIndex == 0)
+            // Only edits in the input column (index 5, as in CellValidating) get the numeric key filter.
+            if (dgvAuditoria.CurrentCell.ColumnIndex == 5)
             {
                 TextBox tb = e.Control as TextBox;
                 if (tb != null)

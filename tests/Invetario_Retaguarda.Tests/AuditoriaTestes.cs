@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -49,6 +51,21 @@ namespace Invetario_Retaguarda.Tests
         [Fact]
         public void FiltraESalvaAuditoriaNovaAlteradaELimpa()
         {
+            // A machine whose decimal separator is the comma: the typed value is still read with '.'.
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                FiltraESalva();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        private void FiltraESalva()
+        {
             tela = Abre<frmAuditoria>();
             Assert.Equal(3, Grade.Rows.Count);
             Assert.Equal(new[] { "", "ANA", "BRUNO" }, Campo<ToolStripComboBox>(tela, "cmbUsuario").Items.Cast<ComboboxItem>().Select(i => i.Text));
@@ -64,9 +81,14 @@ namespace Invetario_Retaguarda.Tests
             Assert.Equal("6", QtdAuditoria());
             Assert.Equal("6", Grade["QTD Auditoria", 0].Value.ToString());
 
+            func.ExecutaScript("UPDATE INVENTARIAR_GRP SET ID = 40000 WHERE AUDITORIA = 1");
             Salva("4.5");
             Assert.Equal(new[] { "2|14/12/2026|7891|4.5" }, Auditorias());
             Assert.Equal("4.5", QtdAuditoria());
+
+            Salva("1,5");
+            Assert.Equal("Não foi possível gravar 1 linha(s); as demais foram gravadas.", Mensagens.Last());
+            Assert.Equal(new[] { "2|14/12/2026|7891|4.5" }, Auditorias());
 
             Salva("");
             Assert.Empty(Auditorias());
