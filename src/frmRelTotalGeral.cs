@@ -151,16 +151,18 @@ namespace Invetario_Retaguarda
             // barcode or SKU either way round, and as single-value sub-selects each one must find
             // at most one itens row.
             string sqlData = @"select A.cod_barras, A.sku, (select descricao from itens AS C where C.cod_barras = A.Cod_barras or C.SKU = A.SKU or C.SKU = A.Cod_barras or c.cod_barras = a.sku), sum(val(IIF(isnull(A.qtd),'0',A.qtd))) As QTD,  (select sum(val(IIF(isnull(K.qtd),'0',K.qtd))) from inventariar AS K  WHERE K.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND K.contagem = 2 AND K.cod_barras = A.cod_Barras AND K.SKU =A.SKU group by K.cod_barras, K.sku ,  K.Contagem) AS QTD_CONT2, (select sum(val(IIF(isnull(L.qtd_auditoria),'-100000',L.qtd_auditoria))) from inventariar AS L WHERE L.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND L.contagem = (select max(val(contagem)) from inventariar where INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')) AND L.cod_barras = A.cod_Barras AND L.SKU =A.SKU group by L.cod_barras, L.sku ,  L.Contagem) AS QTD_AUD, (select C.qtd from itens AS C where C.cod_barras = A.Cod_barras or C.SKU = A.SKU or C.SKU = A.Cod_barras or c.cod_barras = a.sku) AS RelItens, IIF(isnull((select sum(val(IIF(isnull(J.qtd_auditoria),J.qtd,J.qtd_auditoria))) from inventariar AS J WHERE J.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND J.contagem = (select max(val(contagem)) from inventariar where INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')) AND J.cod_barras = A.cod_Barras AND J.SKU =A.SKU  group by J.cod_barras, J.sku ,  J.Contagem)),sum(val(IIF(isnull(A.qtd),'0',A.qtd))),   (select sum(val(IIF(isnull(J.qtd_auditoria),J.qtd,J.qtd_auditoria))) from inventariar AS J WHERE J.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND J.contagem = (select max(val(contagem)) from inventariar where INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')) AND J.cod_barras = A.cod_Barras AND J.SKU =A.SKU  group by J.cod_barras, J.sku ,  J.Contagem) )  AS Total from INVENTARIAR AS A WHERE A.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND A.contagem = 1 group by A.cod_barras, A.sku ,  A.Contagem  union all SELECT F.cod_barras, F.sku, (select descricao from itens AS G where G.cod_barras = F.Cod_barras or G.SKU = F.SKU or G.SKU = F.Cod_barras or G.cod_barras = F.sku) AS Expr1,   (select sum(val(IIF(isnull(K.qtd),'0',K.qtd))) from inventariar AS K  WHERE K.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND K.contagem = 1 AND K.cod_barras = F.cod_Barras AND K.SKU =F.SKU group by K.cod_barras, K.sku ,  K.Contagem) AS QTD_CONT2, Sum(Val(IIf(IsNull(F.qtd),'0',F.qtd))) AS QTD,(select sum(val(IIF(isnull(L.qtd_auditoria),'-100000',L.qtd_auditoria))) from inventariar AS L WHERE L.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND L.contagem = (select max(val(contagem)) from inventariar where INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')) AND L.cod_barras = F.cod_Barras AND L.SKU =F.SKU group by L.cod_barras, L.sku ,  L.Contagem) AS QTD_AUD, (select G.qtd from itens AS G where G.cod_barras = F.Cod_barras or G.SKU = F.SKU or G.SKU = F.Cod_barras or G.cod_barras = F.sku) AS RelItens, IIf(IsNull((select sum(val(IIF(isnull(I.qtd_auditoria),I.qtd,I.qtd_auditoria))) from inventariar AS I WHERE I.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND I.contagem = (select max(val(contagem)) from inventariar where INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')) AND I.cod_barras = F.cod_Barras AND I.SKU =F.SKU  group by I.cod_barras, I.sku ,  I.Contagem)),Sum(Val(IIf(IsNull(F.qtd),'0',F.qtd))),(select sum(val(IIF(isnull(I.qtd_auditoria),I.qtd,I.qtd_auditoria))) from inventariar AS I WHERE I.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1') AND I.contagem = (select max(val(contagem)) from inventariar where INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')) AND I.cod_barras = F.cod_Barras AND I.SKU =F.SKU  group by I.cod_barras, I.sku ,  I.Contagem)) AS Total FROM INVENTARIAR AS F WHERE (((F.INVENTARIO)=(SELECT ID FROM INVENTARIO WHERE STATUS = '1')) AND ((F.contagem)=2)) AND F.Cod_barras not in(select H.cod_barras from inventariar AS H where H.contagem = 1 and  H.INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')) GROUP BY F.cod_barras, F.sku, F.Contagem";
-            OleDbConnection conn = new OleDbConnection(sqlText);
-            conn.Open();
-            OleDbDataAdapter da = new OleDbDataAdapter(sqlData, conn);
-            // The report's tables bind to dataset tables by name, so Command here and EMPRESA
-            // below must match the table names in the .rpt.
-            da.Fill(ods, "Command");
-            Report.SetDataSource(ods);
+            using (OleDbConnection conn = new OleDbConnection(sqlText))
+            {
+                conn.Open();
+                OleDbDataAdapter da = new OleDbDataAdapter(sqlData, conn);
+                // The report's tables bind to dataset tables by name, so Command here and EMPRESA
+                // below must match the table names in the .rpt.
+                da.Fill(ods, "Command");
+                Report.SetDataSource(ods);
 
-            da = new OleDbDataAdapter("select * from empresa", conn);
-            da.Fill(ods, "EMPRESA");
+                da = new OleDbDataAdapter("select * from empresa", conn);
+                da.Fill(ods, "EMPRESA");
+            }
             
             // Subreports are bound after EMPRESA is filled, and each one receives the whole
             // dataset.
@@ -217,6 +219,11 @@ namespace Invetario_Retaguarda
 
             // The report is assigned to the viewer before the empty check, so the message appears
             // over a report that is already loaded. The check also runs sqlData a second time.
+            // The report shown so far is closed before the new one takes its place.
+            if (crystalReportViewer1.ReportSource != null)
+            {
+                ((ReportDocument)crystalReportViewer1.ReportSource).Dispose();
+            }
             crystalReportViewer1.ReportSource = Report;
             if(func.RetornaTabelaAccess(sqlData).Rows.Count == 0)
             {

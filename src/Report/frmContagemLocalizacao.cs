@@ -132,17 +132,19 @@ namespace Invetario_Retaguarda.Report
                 // grouped by barcode and SKU, so one barcode counted under two SKUs gives two
                 // rows.
                 strCommand = strCommand + " group by a.cod_barras, a.sku;";
-                System.Data.OleDb.OleDbConnection strAccessConn = new System.Data.OleDb.OleDbConnection(strConexao);
-                strAccessConn.Open();
-                System.Data.OleDb.OleDbDataAdapter strAccessCmd = new System.Data.OleDb.OleDbDataAdapter(strCommand, strAccessConn);
-                // The table is named "Command" because the report's data source is matched by
-                // table name.
-                strAccessCmd.Fill(strData, "Command");
+                using (System.Data.OleDb.OleDbConnection strAccessConn = new System.Data.OleDb.OleDbConnection(strConexao))
+                {
+                    strAccessConn.Open();
+                    System.Data.OleDb.OleDbDataAdapter strAccessCmd = new System.Data.OleDb.OleDbDataAdapter(strCommand, strAccessConn);
+                    // The table is named "Command" because the report's data source is matched by
+                    // table name.
+                    strAccessCmd.Fill(strData, "Command");
 
-                rpt.SetDataSource(strData);
+                    rpt.SetDataSource(strData);
 
-                strAccessCmd = new System.Data.OleDb.OleDbDataAdapter(@"select * from empresa", strAccessConn);
-                strAccessCmd.Fill(strData, "EMPRESA");
+                    strAccessCmd = new System.Data.OleDb.OleDbDataAdapter(@"select * from empresa", strAccessConn);
+                    strAccessCmd.Fill(strData, "EMPRESA");
+                }
 
                 // Each subreport receives the same dataset, including the EMPRESA table.
                 for (int i = 0; i < rpt.Subreports.Count; i++)

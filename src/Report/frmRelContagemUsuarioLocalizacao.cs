@@ -187,27 +187,29 @@ namespace Invetario_Retaguarda.Report
 
                 sqlString = sqlString + " group by a.cod_barras, a.sku;";
 
-                OleDbConnection conn = new OleDbConnection(connectionString);
-                conn.Open();
-
-                OleDbDataAdapter adapter = new OleDbDataAdapter(sqlString, conn);
-                foreach (string localizacao in localizacoes)
+                using (OleDbConnection conn = new OleDbConnection(connectionString))
                 {
-                    // The name "?" is ignored by OleDb; only the order of Add calls matters.
-                    adapter.SelectCommand.Parameters.AddWithValue("?", localizacao);
+                    conn.Open();
+
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(sqlString, conn);
+                    foreach (string localizacao in localizacoes)
+                    {
+                        // The name "?" is ignored by OleDb; only the order of Add calls matters.
+                        adapter.SelectCommand.Parameters.AddWithValue("?", localizacao);
+                    }
+                    // The table name "Command" must match the table the report was designed on; the
+                    // empty-result check below reads it too.
+                    adapter.Fill(ds, "Command");
+
+                    cryRpt.SetDataSource(ds);
+
+
+
+                    // Company data goes into the same DataSet, which is then handed to every
+                    // subreport.
+                    adapter = new OleDbDataAdapter("select * from empresa", conn);
+                    adapter.Fill(ds, "EMPRESA");
                 }
-                // The table name "Command" must match the table the report was designed on; the
-                // empty-result check below reads it too.
-                adapter.Fill(ds, "Command");
-
-                cryRpt.SetDataSource(ds);
-
-
-
-                // Company data goes into the same DataSet, which is then handed to every
-                // subreport.
-                adapter = new OleDbDataAdapter("select * from empresa", conn);
-                adapter.Fill(ds, "EMPRESA");
 
                 // "set" the data to any and all sub reports:
                 for (int i = 0; i < cryRpt.Subreports.Count; i++)

@@ -254,7 +254,7 @@ namespace Invetario_Retaguarda.Report
 
                     if (chkNaoEstaoNaRelacao.Checked && chkNaoEstaoNaRelacao.Visible == true)
                     {
-                        sql = sql + "AND  NOT EXISTS (SELECT ITENS.COD_BARRAS FROM ITENS WHERE ITENS.COD_BARRAS = A.COD_BARRAS)";
+                        sql = sql + "AND  NOT EXISTS (SELECT ITENS.COD_BARRAS FROM ITENS WHERE ITENS.COD_BARRAS = A.COD_BARRAS OR ITENS.SKU = A.SKU OR ITENS.SKU = A.COD_BARRAS)";
                         // Only the variant report understands this reduced row set. The filter is
                         // applied only while the checkbox is visible, which
                         // cmbCompara_SelectedIndexChanged limits to the item-list mode.
@@ -288,29 +288,31 @@ namespace Invetario_Retaguarda.Report
                 string sConexao = func.StringConexaoAccess();
                 string sSQL = sql;
 
-                OleDbConnection conn = new OleDbConnection(sConexao);
-                conn.Open();
-
-                OleDbDataAdapter da = new OleDbDataAdapter(sSQL, conn);
-                // OLE DB binds "?" by position, not by name. Parameters must be added in the same
-                // order the location clauses were appended: 1, 2, 3, skipping empty ones.
-                foreach (string filtro in filtros)
+                using (OleDbConnection conn = new OleDbConnection(sConexao))
                 {
-                    da.SelectCommand.Parameters.AddWithValue("?", filtro);
+                    conn.Open();
+
+                    OleDbDataAdapter da = new OleDbDataAdapter(sSQL, conn);
+                    // OLE DB binds "?" by position, not by name. Parameters must be added in the same
+                    // order the location clauses were appended: 1, 2, 3, skipping empty ones.
+                    foreach (string filtro in filtros)
+                    {
+                        da.SelectCommand.Parameters.AddWithValue("?", filtro);
+                    }
+
+                    // The table name must match the table the report was designed against, or the
+                    // report shows no rows.
+                    da.Fill(ds, "Compara_Contagens");
+
+                    // The data source is set before EMPRESA is filled, and subreports are bound
+                    // afterwards. The subreports, which read EMPRESA, see that table because they
+                    // receive the same DataSet instance.
+                    crystalReport1.SetDataSource(ds);
+
+
+                    da = new OleDbDataAdapter("select * from empresa", conn);
+                    da.Fill(ds, "EMPRESA");
                 }
-
-                // The table name must match the table the report was designed against, or the
-                // report shows no rows.
-                da.Fill(ds, "Compara_Contagens");
-
-                // The data source is set before EMPRESA is filled, and subreports are bound
-                // afterwards. The subreports, which read EMPRESA, see that table because they
-                // receive the same DataSet instance.
-                crystalReport1.SetDataSource(ds);
-
-
-                da = new OleDbDataAdapter("select * from empresa", conn);
-                da.Fill(ds, "EMPRESA");
 
                 for (int i = 0; i < crystalReport1.Subreports.Count; i++)
                 {
@@ -390,6 +392,11 @@ namespace Invetario_Retaguarda.Report
                 crParameterValuesLoc.Add(locValue);
                 crParameterFieldDefinitionLoc.ApplyCurrentValues(crParameterValuesLoc);
 
+                // The report shown so far is closed before the new one takes its place.
+                if (crystalReportViewer1.ReportSource != null)
+                {
+                    ((ReportDocument)crystalReportViewer1.ReportSource).Dispose();
+                }
                 crystalReportViewer1.ReportSource = crystalReport1;
             }
             else
@@ -444,7 +451,7 @@ namespace Invetario_Retaguarda.Report
         /// <summary>
         /// The "E" selectors chain the location filters. Box 2 is usable only after "E" is chosen
         /// in the first selector, and box 3 only after the second. Clearing the first selector
-        /// disables box 2 and its selector, but leaves box 3's enabled state as it was.
+        /// disables box 2, its selector and box 3; choosing it again gives box 3 back to the second.
         /// </summary>
         private void cmbLocalizacaoAnd1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -452,11 +459,13 @@ namespace Invetario_Retaguarda.Report
             {
                 cmbLocalizacao2.Enabled = true;
                 cmbLocalizacaoAnd2.Enabled = true;
+                cmbLocalizacao3.Enabled = cmbLocalizacaoAnd2.Text != "";
             }
             else
             {
                 cmbLocalizacao2.Enabled = false;
                 cmbLocalizacaoAnd2.Enabled = false;
+                cmbLocalizacao3.Enabled = false;
             }
         }
 

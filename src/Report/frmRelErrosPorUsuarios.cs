@@ -274,7 +274,7 @@ namespace Invetario_Retaguarda.Report
                         // readings of one barcode to a single row.
                         SQL = SQL + " (SELECT COUNT(E.COD_BARRAS) FROM (SELECT DISTINCT E.COD_BARRAS, E.ID_OPERADOR, E.CONTAGEM, E.INVENTARIO FROM INVENTARIAR_GRP E " +
                             "  GROUP BY E.ID_OPERADOR, E.COD_BARRAS, E.CONTAGEM, E.INVENTARIO " +
-                            ")WHERE E.ID_OPERADOR = A.ID_OPERADOR AND E.CONTAGEM = A.CONTAGEM AND E.INVENTARIO = A.INVENTARIO) AS QTD_VARIEDADE,  ";
+                            ") AS E WHERE E.ID_OPERADOR = A.ID_OPERADOR AND E.CONTAGEM = A.CONTAGEM AND E.INVENTARIO = A.INVENTARIO) AS QTD_VARIEDADE,  ";
 
                         SQL = SQL + " SUM(A.QTD) AS SOMAQTD_CODBARRAS, ";
 
@@ -333,10 +333,11 @@ namespace Invetario_Retaguarda.Report
                 InventarioDataSet DATASET_EMPRESA = new InventarioDataSet();
 
                 string strConexaoAccess = func.StringConexaoAccess();
-                OleDbConnection cnAccess = new OleDbConnection(strConexaoAccess);
-
-                cnAccess.Open();
-                OleDbDataAdapter daEmpresa = new OleDbDataAdapter("select * from empresa", cnAccess); daEmpresa.Fill(DATASET_EMPRESA, "EMPRESA");
+                using (OleDbConnection cnAccess = new OleDbConnection(strConexaoAccess))
+                {
+                    cnAccess.Open();
+                    OleDbDataAdapter daEmpresa = new OleDbDataAdapter("select * from empresa", cnAccess); daEmpresa.Fill(DATASET_EMPRESA, "EMPRESA");
+                }
 
                 for (int i = 0; i < oReport.Subreports.Count; i++)
                 {

@@ -2,7 +2,6 @@
 // SQLite unchanged in meaning, outside quoted literals, and gives SQLite Access's VAL and ISNULL.
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
@@ -27,7 +26,6 @@ namespace System.Data.OleDb
             // Access divides as real numbers; SQLite truncates integer by integer.
             texto = texto.Replace("/", "*1.0/");
             texto = TopParaLimit(texto);
-            texto = AliasDasSubconsultas(texto);
             return Regex.Replace(texto, "\u0001(\\d+)\u0001", m => literais[int.Parse(m.Groups[1].Value)]);
         }
 
@@ -59,25 +57,6 @@ namespace System.Data.OleDb
                 fim++;
             }
             return fim;
-        }
-
-        /// <summary>
-        /// Access reaches a derived table with no alias of its own under the alias of the one table
-        /// inside it: "FROM (SELECT ... FROM T E ...) WHERE E.X" gets "AS E".
-        /// </summary>
-        private static string AliasDasSubconsultas(string sql)
-        {
-            foreach (Match de in Regex.Matches(sql, @"\bFROM\s*\((?=\s*SELECT\b)", Opcoes).Cast<Match>().Reverse())
-            {
-                int abre = de.Index + de.Length - 1;
-                int fecha = FimDoNivel(sql, abre + 1) + 1;
-                if (Regex.IsMatch(sql.Substring(fecha), @"^\s*(WHERE\b|GROUP\b|ORDER\b|HAVING\b|UNION\b|\)|;|$)", Opcoes))
-                {
-                    Match tabela = Regex.Match(sql.Substring(abre, fecha - abre), @"\bFROM\s+(\w+)(?:\s+(?:AS\s+)?(?!(?:WHERE|GROUP|ORDER|HAVING)\b)(\w+))?", Opcoes);
-                    sql = sql.Insert(fecha, " AS " + (tabela.Groups[2].Success ? tabela.Groups[2].Value : tabela.Groups[1].Value) + " ");
-                }
-            }
-            return sql;
         }
     }
 

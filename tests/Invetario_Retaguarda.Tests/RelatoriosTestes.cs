@@ -57,6 +57,7 @@ namespace Invetario_Retaguarda.Tests
         public void ContagemPorLocalizacao()
         {
             frmContagemLocalizacao tela = Abre<frmContagemLocalizacao>();
+            int conexoes = ConexoesAbertas();
             Escolhe(tela, "cmbContagem", "1");
             Clica(tela, "btnGerar");
             Assert.Equal(new[] { "7891|Caneta|8", "7892|Lápis|3", "7893||2" }, Linhas(Tabela(Relatorio(tela), "Command"), "cod_barras", "DESCRICAO", "QTD_CONTAGEM"));
@@ -66,12 +67,14 @@ namespace Invetario_Retaguarda.Tests
             Assert.EndsWith("ContagemPorLocalizacao.rpt", relatorio.FileName);
             Assert.Equal(new[] { "7891|8", "7892|3" }, Linhas(Tabela(relatorio, "Command"), "cod_barras", "QTD_CONTAGEM"));
             Assert.Equal(new[] { "R01 - -", "1", "2" }, new[] { "@Localizacao", "@Contagem", "@CasasDecimais" }.Select(p => Parametro(relatorio, p)));
+            Assert.Equal(conexoes, ConexoesAbertas());
         }
 
         [Fact]
         public void ContagemPorUsuarioELocalizacao()
         {
             frmRelContagemUsuarioLocalizacao tela = Abre<frmRelContagemUsuarioLocalizacao>();
+            int conexoes = ConexoesAbertas();
             Escolhe(tela, "cmbUsuario", "ANA");
             Escolhe(tela, "cmbContagem", "1");
             Clica(tela, "btnGerar");
@@ -81,6 +84,7 @@ namespace Invetario_Retaguarda.Tests
             ReportDocument relatorio = Relatorio(tela);
             Assert.Equal(new[] { "7893|2" }, Linhas(Tabela(relatorio, "Command"), "cod_barras", "QTD_CONTAGEM"));
             Assert.Equal(new[] { "ANA", "R02 - -", "1", "2" }, new[] { "@Operador", "@Localizacao", "@Contagem", "@CasasDecimais" }.Select(p => Parametro(relatorio, p)));
+            Assert.Equal(conexoes, ConexoesAbertas());
         }
 
         [Fact]
@@ -110,6 +114,7 @@ namespace Invetario_Retaguarda.Tests
         {
             Audita(1, "7891", "6", 1);
             frmRelDivergenciaContagens tela = Abre<frmRelDivergenciaContagens>();
+            int conexoes = ConexoesAbertas();
             Escolhe(tela, "cmbContagem", "1");
             Escolhe(tela, "cmbCompara", "2");
             Clica(tela, "btnGerar");
@@ -126,10 +131,13 @@ namespace Invetario_Retaguarda.Tests
             Escolhe(tela, "cmbCompara", "Relação de Itens");
             Clica(tela, "btnGerar");
             Assert.Equal(new[] { "7891|8|10", "7892|3|4", "7893|2|0" }, Linhas(Tabela(Relatorio(tela), "Compara_Contagens"), "COD_BARRAS", "QTD", "QTD_COMPARA"));
+            // 7895 is in the item list by its SKU.
+            Conta(1, "R02", "P01", "N1", "7895", "SKU2", "1", 1);
             Campo<CheckBox>(tela, "chkNaoEstaoNaRelacao").Checked = true;
             Clica(tela, "btnGerar");
             Assert.EndsWith("DivergenciaEntreContagensItens2.rpt", Relatorio(tela).FileName);
             Assert.Equal(new[] { "7893|2|0" }, Linhas(Tabela(Relatorio(tela), "Compara_Contagens"), "COD_BARRAS", "QTD", "QTD_COMPARA"));
+            Assert.Equal(conexoes, ConexoesAbertas());
         }
 
         [Fact]

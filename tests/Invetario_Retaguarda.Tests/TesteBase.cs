@@ -4,6 +4,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -69,6 +71,18 @@ namespace Invetario_Retaguarda.Tests
             string valores = operador + ", '14/12/2026', '" + loc1 + "', '" + loc2 + "', '" + loc3 + "', '" + codBarras + "', '" + sku + "', '" + qtd + "', '', '', '', '1', 1, " + contagem + ", 0)";
             func.ExecutaScript("INSERT INTO INVENTARIAR (ID_OPERADOR, DATA, LOCALIZACAO1, LOCALIZACAO2, LOCALIZACAO3, COD_BARRAS, SKU, QTD, LOTE, VALIDADE, SERIE, STATUS, INVENTARIO, CONTAGEM, AUDITORIA) VALUES (" + valores);
             func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR, DATA, LOCALIZACAO1, LOCALIZACAO2, LOCALIZACAO3, COD_BARRAS, SKU, QTD, LOTE, VALIDADE, SERIE, STATUS, INVENTARIO, CONTAGEM, AUDITORIA) VALUES (" + valores);
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string caminho, byte[] destino, int tamanho);
+
+        /// <summary>
+        /// The files this process holds open on the database: one for each open connection.
+        /// </summary>
+        protected static int ConexoesAbertas()
+        {
+            byte[] destino = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd => Encoding.UTF8.GetString(destino, 0, Math.Max(0, readlink(fd, destino, destino.Length))).EndsWith("Inventario.mdb"));
         }
 
         protected static T Abre<T>() where T : Form, new()
