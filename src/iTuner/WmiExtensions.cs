@@ -11,10 +11,13 @@ namespace iTuner
         public static ManagementObject First(this ManagementObjectSearcher searcher)
         {
             ManagementObject managementObject = null;
-            foreach (ManagementObject queryObj in searcher.Get())
+            using (ManagementObjectCollection resultados = searcher.Get())
             {
-                managementObject = queryObj;
-                break;
+                foreach (ManagementObject queryObj in resultados)
+                {
+                    managementObject = queryObj;
+                    break;
+                }
             }
             return managementObject;
         }
