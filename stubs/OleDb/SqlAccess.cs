@@ -38,25 +38,16 @@ namespace System.Data.OleDb
             while ((top = Regex.Match(sql, @"\bSELECT\s+TOP\s+(\d+)\s+", Opcoes)).Success)
             {
                 int inicio = top.Index + top.Length;
-                int fim = FimDoNivel(sql, inicio);
+                int fim = inicio;
+                int nivel = 0;
+                while (fim < sql.Length && !(nivel == 0 && (sql[fim] == ')' || sql[fim] == ';')))
+                {
+                    nivel += sql[fim] == '(' ? 1 : sql[fim] == ')' ? -1 : 0;
+                    fim++;
+                }
                 sql = sql.Substring(0, top.Index) + "SELECT " + sql.Substring(inicio, fim - inicio) + " LIMIT " + top.Groups[1].Value + sql.Substring(fim);
             }
             return sql;
-        }
-
-        /// <summary>
-        /// Where the text from inicio ends at its own level: the first ')' or ';' outside the parentheses it opens.
-        /// </summary>
-        private static int FimDoNivel(string sql, int inicio)
-        {
-            int fim = inicio;
-            int nivel = 0;
-            while (fim < sql.Length && !(nivel == 0 && (sql[fim] == ')' || sql[fim] == ';')))
-            {
-                nivel += sql[fim] == '(' ? 1 : sql[fim] == ')' ? -1 : 0;
-                fim++;
-            }
-            return fim;
         }
     }
 
