@@ -32,7 +32,6 @@ namespace Invetario_Retaguarda
         private Label label2;
         private Label label1;
         private Label lblArquivo;
-        private static FileInfo fileInfo;
         private long currentPosition = 0;
         private long length;
         private string nomeArquivo;
@@ -278,7 +277,6 @@ namespace Invetario_Retaguarda
                 listView1.Clear();
                 listView2.Clear();
                 DirectoryInfo df = new DirectoryInfo(Application.StartupPath + @"\Contagens");
-                FileInfo[] files = df.GetFiles("*.*");
 
 
                 FileInfo[] fi = df.GetFiles();
@@ -294,7 +292,7 @@ namespace Invetario_Retaguarda
 
                 }
            }
-            catch(DirectoryNotFoundException err1)
+            catch(DirectoryNotFoundException)
             {
                 MessageBox.Show("O diretório \'Contagens\' não foi localizado na pasta raiz do executável.\nCrie o diretório e copie os arquivos de contagem para dentro do mesmo e execute novamente a abertura da tela de processamento.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 btnAtualizar.Enabled = false;
@@ -321,7 +319,7 @@ namespace Invetario_Retaguarda
                 painelProgresso.Invoke((new Action(() => painelProgresso.Visible = true)));
     
             }
-            catch (OutOfMemoryException exc)
+            catch (OutOfMemoryException)
             {
                 MessageBox.Show("Out of Memory.");
             }
@@ -391,14 +389,12 @@ namespace Invetario_Retaguarda
                 try
                 {
                     string configFile = "";
-                    using (StreamReader config = new StreamReader(Application.StartupPath.ToString() + @"\Config\Config.txt", System.Text.Encoding.Default, true))
+                    using (StreamReader config = new StreamReader(Application.StartupPath + @"\Config\Config.txt", System.Text.Encoding.Default, true))
                     {
                         while (config.Peek() > 0)
                         {
                             string linha;
                             string[] dados;
-                            linha = null;
-                            dados = null;
                             linha = config.ReadLine();
                             dados = linha.Split('|');
 
@@ -427,7 +423,6 @@ namespace Invetario_Retaguarda
                             recusado = false;
 
                             DirectoryInfo df = new DirectoryInfo(Application.StartupPath + @"\Contagens");
-                            FileInfo[] files = df.GetFiles("*.*");
                             foreach (FileInfo file in df.GetFiles())
                             {
 
@@ -447,13 +442,11 @@ namespace Invetario_Retaguarda
                                     {
                                         contaArquivo++;
 
-                                        arquivoLido = new StreamReader(file.FullName.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+                                        arquivoLido = new StreamReader(file.FullName, Encoding.GetEncoding("ISO-8859-1"));
                                         while (!arquivoLido.EndOfStream)
                                         {
                                             string linha;
                                             string[] dados;
-                                            linha = null;
-                                            dados = null;
                                             linha = arquivoLido.ReadLine();
                                             text = linha;
                                             numero_linha++;
@@ -480,7 +473,7 @@ namespace Invetario_Retaguarda
                                                         " and lote = ? and validade = ? and serie = ?" +
                                                         " and contagem = ? and inventario = ?", registro[0], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], idInventario).Rows.Count > 0)
                                                     {
-                                                        if (MessageBox.Show("O arquivo:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                                                        if (MessageBox.Show("O arquivo:\n\n" + file.Name + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                         {
                                                             if (existe == true)
                                                             {
@@ -566,7 +559,7 @@ namespace Invetario_Retaguarda
                                                             " and lote = ? and validade = ? and serie = ?" +
                                                             " and contagem = ? and auditoria = ? and inventario = ?", registro[0], registro[2], registro[3], registro[4], registro[8], registro[9], registro[10], registro[12], registro[13], idInventario).Rows.Count > 0)
                                                         {
-                                                            if (MessageBox.Show("O arquivo de auditoria:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo de auditoria já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                                                            if (MessageBox.Show("O arquivo de auditoria:\n\n" + file.Name + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo de auditoria já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                             {
                                                                 func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,DATA,LOCALIZACAO1,LOCALIZACAO2,LOCALIZACAO3,COD_BARRAS,SKU,QTD_AUDITORIA,LOTE,VALIDADE,SERIE,STATUS,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (" + marcadores + ")", registro);
 
@@ -628,7 +621,7 @@ namespace Invetario_Retaguarda
                                                 File.Move(file.FullName, file.DirectoryName + @"\" + file.Name + ".ok");
                                             }
                                         }
-                                        catch (IOException exc)
+                                        catch (IOException)
                                         {
                                             if (gravado == true)
                                             {
@@ -641,19 +634,17 @@ namespace Invetario_Retaguarda
                                     {
                                         contaArquivo++;
 
-                                        arquivoLido = new StreamReader(file.FullName.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+                                        arquivoLido = new StreamReader(file.FullName, Encoding.GetEncoding("ISO-8859-1"));
                                         while (!arquivoLido.EndOfStream)
                                         {
                                             string linha;
                                             string[] dados;
-                                            linha = null;
-                                            dados = null;
                                             linha = arquivoLido.ReadLine();
                                             text = linha;
                                             numero_linha++;
                                             string cod_sem_digito_verificador;
 
-                                            dados = linha.Split(char.Parse(";"));
+                                            dados = linha.Split(';');
                                             cod_sem_digito_verificador = "";
 
                                             if (dados.Length > 1)
@@ -690,7 +681,7 @@ namespace Invetario_Retaguarda
                                                             " and localizacao1 = ? and localizacao2 = ?" +
                                                             " and contagem = 1 and inventario = ?", ValorSql(dados[0]), dados[1], dados[2], idInventario).Rows.Count > 0)
                                                         {
-                                                            if (MessageBox.Show("O arquivo:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador e localização de outro arquivo já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                                                            if (MessageBox.Show("O arquivo:\n\n" + file.Name + "\n\nTem as mesmas características como operador e localização de outro arquivo já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                             {
                                                                 if (existe == true)
                                                                 {
@@ -783,7 +774,7 @@ namespace Invetario_Retaguarda
                                                                 " and localizacao1 = ? and localizacao2 = ?" +
                                                                 " and contagem = 1 and auditoria = 1 and inventario = ?", ValorSql(dados[0]), dados[1], dados[2], idInventario).Rows.Count > 0)
                                                             {
-                                                                if (MessageBox.Show("O arquivo de auditoria:\n\n" + file.Name.ToString() + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo de auditoria já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                                                                if (MessageBox.Show("O arquivo de auditoria:\n\n" + file.Name + "\n\nTem as mesmas características como operador, localização e contagem de outro arquivo de auditoria já processado.\n\nPara analizar o arquivo clique em cancelar, e este arquivo não será processado.\n\nSe tiver certeza de seu conteúdo clique em OK e os registros serão adicionados.", "Alerta", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                                                 {
                                                                     func.ExecutaScript("INSERT INTO INVENTARIAR_GRP (ID_OPERADOR,LOCALIZACAO1,LOCALIZACAO2,COD_BARRAS,SKU,QTD_AUDITORIA,CONTAGEM,AUDITORIA,INVENTARIO) VALUES (?,?,?,?,?,?,1,'1',?)",
                                                                         ValorSql(dados[0]), dados[1], dados[2], cod_sem_digito_verificador, dados[3].Replace(".", ""), dados[4], idInventario);
@@ -848,7 +839,7 @@ namespace Invetario_Retaguarda
                                                 File.Move(file.FullName, file.DirectoryName + @"\" + file.Name + ".ok");
                                             }
                                         }
-                                        catch (IOException exc)
+                                        catch (IOException)
                                         {
                                             if (gravado == true)
                                             {
@@ -902,7 +893,6 @@ namespace Invetario_Retaguarda
                 listView1.Invoke((new Action(() => listView1.Clear())));
                 listView2.Invoke((new Action(() => listView2.Clear())));
                 DirectoryInfo df = new DirectoryInfo(Application.StartupPath + @"\Contagens");
-                FileInfo[] files = df.GetFiles("*.*");
                 foreach (FileInfo file in df.GetFiles())
                 {
 
