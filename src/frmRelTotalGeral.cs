@@ -172,10 +172,6 @@ namespace Invetario_Retaguarda
             }
             
             //*********** PARMETROS DINAMICOS ***********//
-            ParameterDiscreteValue pDiscreteValue1 = new ParameterDiscreteValue();
-            ParameterFieldDefinitions crParameterFieldDefinitions;
-            ParameterFieldDefinition crParameterFieldDefinition;
-            ParameterValues crParameterValues = new ParameterValues();
 
 
             // This stays 0 when no config line has 50 as its first field. If several lines do, the

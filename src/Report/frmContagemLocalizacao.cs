@@ -156,7 +156,6 @@ namespace Invetario_Retaguarda.Report
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition strPrmDef;
                 CrystalDecisions.Shared.ParameterValues strPrmVals = new CrystalDecisions.Shared.ParameterValues();
 
-                CrystalDecisions.Shared.ParameterValues report1Values = new CrystalDecisions.Shared.ParameterValues();
                 CrystalDecisions.Shared.ParameterDiscreteValue report1Value = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions report1ParaDefs;
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition report1ParaDef;
@@ -202,11 +201,9 @@ namespace Invetario_Retaguarda.Report
                 }
 
                 CrystalDecisions.Shared.ParameterDiscreteValue strPrmCasasDecimaisValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions strPrmDefsCasasDecimais;
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition strPrmDefCasasDecimais;
                 CrystalDecisions.Shared.ParameterValues strPrmValuesCasasDecimais = new CrystalDecisions.Shared.ParameterValues();
 
-                strPrmDefsCasasDecimais = rpt.DataDefinition.ParameterFields;
                 // strPrmDefs refers to the same collection as rpt.DataDefinition.ParameterFields.
                 strPrmDefCasasDecimais = strPrmDefs["@CasasDecimais"];
 

@@ -219,8 +219,6 @@ namespace Invetario_Retaguarda.Report
 
                 ParameterDiscreteValue paramDiscreteValue = new ParameterDiscreteValue();
                 ParameterFieldDefinitions crParameterFieldDefinitions = cryRpt.DataDefinition.ParameterFields;
-                ParameterFieldDefinitions crParameterFieldDefinitions2 = cryRpt.DataDefinition.ParameterFields;
-                ParameterFieldDefinitions crParameterFieldDefinitions3 = cryRpt.DataDefinition.ParameterFields;
 
                 // Names must match parameters defined in the .rpt; an unknown name throws.
                 ParameterFieldDefinition crParameterFieldDefinition = crParameterFieldDefinitions["@Operador"];
@@ -273,7 +271,6 @@ namespace Invetario_Retaguarda.Report
                     }
                 }
 
-                ParameterFieldDefinitions crParameterFieldDefinitions4 = cryRpt.DataDefinition.ParameterFields;
                 ParameterFieldDefinition crParameterFieldDefinition4 = crParameterFieldDefinitions["@CasasDecimais"];
                 ParameterValues crParameterValues4 = crParameterFieldDefinition4.CurrentValues;
 

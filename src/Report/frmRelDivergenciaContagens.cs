@@ -160,8 +160,6 @@ namespace Invetario_Retaguarda.Report
                 ParameterFieldDefinitions crParameterFieldDefinitionsLoc;
                 ParameterFieldDefinition crParameterFieldDefinitionLoc;
                 ParameterValues crParameterValuesLoc = new ParameterValues();
-                ParameterDiscreteValue decValue = new ParameterDiscreteValue();
-                ParameterFieldDefinitions crParameterFieldDefinitionsDec;
                 ParameterFieldDefinition crParameterFieldDefinitionDec;
                 ParameterValues crParameterValuesDec = new ParameterValues();
 
@@ -286,13 +284,12 @@ namespace Invetario_Retaguarda.Report
                 InventarioDataSet ds = new InventarioDataSet();
 
                 string sConexao = func.StringConexaoAccess();
-                string sSQL = sql;
 
                 using (OleDbConnection conn = new OleDbConnection(sConexao))
                 {
                     conn.Open();
 
-                    OleDbDataAdapter da = new OleDbDataAdapter(sSQL, conn);
+                    OleDbDataAdapter da = new OleDbDataAdapter(sql, conn);
                     // OLE DB binds "?" by position, not by name. Parameters must be added in the same
                     // order the location clauses were appended: 1, 2, 3, skipping empty ones.
                     foreach (string filtro in filtros)
@@ -320,12 +317,11 @@ namespace Invetario_Retaguarda.Report
                 }
 
 
-                // All four variables point to the same collection. They differ only by the name
+                // All three variables point to the same collection. They differ only by the name
                 // used to look up each parameter.
                 crParameterFieldDefinitions = crystalReport1.DataDefinition.ParameterFields;
                 crParameterFieldDefinitionsCont = crystalReport1.DataDefinition.ParameterFields;
                 crParameterFieldDefinitionsLoc = crystalReport1.DataDefinition.ParameterFields;
-                crParameterFieldDefinitionsDec = crystalReport1.DataDefinition.ParameterFields; //CASAS DECIMAIS
 
                 //PARAMETRO COM A TABELA SELECIONADA COMPARAÇÃO
                 crParameterFieldDefinitionCont = crParameterFieldDefinitionsCont["@Compara"];

@@ -350,20 +350,12 @@ namespace Invetario_Retaguarda.Report
                 CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 CrystalDecisions.Shared.ParameterValues myParameterValues = new CrystalDecisions.Shared.ParameterValues();
 
-                CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValue2 = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                CrystalDecisions.Shared.ParameterValues myParameterValues2 = new CrystalDecisions.Shared.ParameterValues();
-
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions crParameterFieldDefinitions;
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions crParameterFieldDefinitionsctrato;
-
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions crParameterFieldDefinitions2;
 
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition crParameterFieldDefinition;
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition geo_crParameterFieldDefinitionctrato;
 
                 crParameterFieldDefinitions = oReport.DataDefinition.ParameterFields;
-                crParameterFieldDefinitionsctrato = oReport.DataDefinition.ParameterFields;
-                crParameterFieldDefinitions2 = oReport.DataDefinition.ParameterFields;
 
                 // Every report file loaded here must define @Contagem, @Localizacao, @Comparacao
                 // and @CasasDecimais, or the indexer lookups fail.
@@ -419,10 +411,8 @@ namespace Invetario_Retaguarda.Report
 
                 CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValueCasasdecimais = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 CrystalDecisions.Shared.ParameterValues myParameterValuesCasasDecimais = new CrystalDecisions.Shared.ParameterValues();
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions geo_crParameterFieldDefinitionsCasasDecimais;
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition geo_crParameterFieldDefinitionCasasDecimais;
 
-                geo_crParameterFieldDefinitionsCasasDecimais = oReport.DataDefinition.ParameterFields;
                 geo_crParameterFieldDefinitionCasasDecimais = crParameterFieldDefinitions["@CasasDecimais"];
 
                 myParameterValuesCasasDecimais = geo_crParameterFieldDefinitionCasasDecimais.CurrentValues;
