@@ -101,7 +101,7 @@ namespace Invetario_Retaguarda.Report
                 infoDB.Password = "";
                 infoDB.DatabaseName = "";
                 func.SetDBLogonForReport(infoDB, rpt);
-                InventarioDataSet strData = new InventarioDataSet();
+                InventarioDataSet ds = new InventarioDataSet();
 
                 string strConexao = func.StringConexaoAccess();
                 // The description is taken from one item whose barcode or SKU matches. TOP 1 keeps
@@ -132,55 +132,53 @@ namespace Invetario_Retaguarda.Report
                 // grouped by barcode and SKU, so one barcode counted under two SKUs gives two
                 // rows.
                 strCommand = strCommand + " group by a.cod_barras, a.sku;";
-                using (System.Data.OleDb.OleDbConnection strAccessConn = new System.Data.OleDb.OleDbConnection(strConexao))
+                using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(strConexao))
                 {
-                    strAccessConn.Open();
-                    System.Data.OleDb.OleDbDataAdapter strAccessCmd = new System.Data.OleDb.OleDbDataAdapter(strCommand, strAccessConn);
+                    conn.Open();
+                    System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter(strCommand, conn);
                     // The table is named "Command" because the report's data source is matched by
                     // table name.
-                    strAccessCmd.Fill(strData, "Command");
+                    adapter.Fill(ds, "Command");
 
-                    rpt.SetDataSource(strData);
+                    rpt.SetDataSource(ds);
 
-                    strAccessCmd = new System.Data.OleDb.OleDbDataAdapter(@"select * from empresa", strAccessConn);
-                    strAccessCmd.Fill(strData, "EMPRESA");
+                    adapter = new System.Data.OleDb.OleDbDataAdapter(@"select * from empresa", conn);
+                    adapter.Fill(ds, "EMPRESA");
                 }
 
                 // Each subreport receives the same dataset, including the EMPRESA table.
                 for (int i = 0; i < rpt.Subreports.Count; i++)
                 {
-                    rpt.Subreports[i].SetDataSource(strData);
+                    rpt.Subreports[i].SetDataSource(ds);
                 }
-                CrystalDecisions.Shared.ParameterDiscreteValue strPrmVal = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions strPrmDefs;
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition strPrmDef;
-                CrystalDecisions.Shared.ParameterValues strPrmVals = new CrystalDecisions.Shared.ParameterValues();
+                CrystalDecisions.Shared.ParameterDiscreteValue prmVal = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions prmDefs;
+                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition prmDef;
+                CrystalDecisions.Shared.ParameterValues prmVals = new CrystalDecisions.Shared.ParameterValues();
 
-                CrystalDecisions.Shared.ParameterDiscreteValue report1Value = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions report1ParaDefs;
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition report1ParaDef;
-                CrystalDecisions.Shared.ParameterValues report1ParaValues = new CrystalDecisions.Shared.ParameterValues();
+                CrystalDecisions.Shared.ParameterDiscreteValue prmLocalizacaoValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition prmDefLocalizacao;
+                CrystalDecisions.Shared.ParameterValues prmValuesLocalizacao = new CrystalDecisions.Shared.ParameterValues();
 
-                report1ParaDefs = rpt.DataDefinition.ParameterFields;
-                strPrmDefs = rpt.DataDefinition.ParameterFields;
+                prmDefs = rpt.DataDefinition.ParameterFields;
                 // Parameter names must match those defined in the report file. A missing name
                 // throws.
-                report1ParaDef = report1ParaDefs["@Localizacao"];
+                prmDefLocalizacao = prmDefs["@Localizacao"];
 
-                report1ParaValues = report1ParaDef.CurrentValues;
-                report1Value = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                prmValuesLocalizacao = prmDefLocalizacao.CurrentValues;
+                prmLocalizacaoValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 // Example: "A", "B", "C" gives "A - B-C". With levels 2 and 3 blank it gives "A -
                 // -".
-                report1Value.Value = cmbLocalizacao1.Text + " - " + cmbLocalizacao2.Text + "-" + cmbLocalizacao3.Text;
-                report1ParaValues.Add(report1Value);
-                report1ParaDef.ApplyCurrentValues(report1ParaValues);
+                prmLocalizacaoValue.Value = cmbLocalizacao1.Text + " - " + cmbLocalizacao2.Text + "-" + cmbLocalizacao3.Text;
+                prmValuesLocalizacao.Add(prmLocalizacaoValue);
+                prmDefLocalizacao.ApplyCurrentValues(prmValuesLocalizacao);
 
-                strPrmDef = report1ParaDefs["@Contagem"];
-                strPrmVals = strPrmDef.CurrentValues;
-                strPrmVal = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                strPrmVal.Value = cmbContagem.Text;
-                strPrmVals.Add(strPrmVal);
-                strPrmDef.ApplyCurrentValues(strPrmVals);
+                prmDef = prmDefs["@Contagem"];
+                prmVals = prmDef.CurrentValues;
+                prmVal = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                prmVal.Value = cmbContagem.Text;
+                prmVals.Add(prmVal);
+                prmDef.ApplyCurrentValues(prmVals);
 
                 // Stays 0 when no line is coded 50. If several lines are coded 50, the last one
                 // wins. Field 4 must exist and parse as a short, or the read throws.
@@ -200,18 +198,18 @@ namespace Invetario_Retaguarda.Report
                     }
                 }
 
-                CrystalDecisions.Shared.ParameterDiscreteValue strPrmCasasDecimaisValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition strPrmDefCasasDecimais;
-                CrystalDecisions.Shared.ParameterValues strPrmValuesCasasDecimais = new CrystalDecisions.Shared.ParameterValues();
+                CrystalDecisions.Shared.ParameterDiscreteValue prmCasasDecimaisValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition prmDefCasasDecimais;
+                CrystalDecisions.Shared.ParameterValues prmValuesCasasDecimais = new CrystalDecisions.Shared.ParameterValues();
 
-                // strPrmDefs refers to the same collection as rpt.DataDefinition.ParameterFields.
-                strPrmDefCasasDecimais = strPrmDefs["@CasasDecimais"];
+                // prmDefs refers to the same collection as rpt.DataDefinition.ParameterFields.
+                prmDefCasasDecimais = prmDefs["@CasasDecimais"];
 
-                strPrmValuesCasasDecimais = strPrmDefCasasDecimais.CurrentValues;
-                strPrmCasasDecimaisValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                strPrmCasasDecimaisValue.Value = decimalPlaces;
-                strPrmValuesCasasDecimais.Add(strPrmCasasDecimaisValue);
-                strPrmDefCasasDecimais.ApplyCurrentValues(strPrmValuesCasasDecimais);
+                prmValuesCasasDecimais = prmDefCasasDecimais.CurrentValues;
+                prmCasasDecimaisValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                prmCasasDecimaisValue.Value = decimalPlaces;
+                prmValuesCasasDecimais.Add(prmCasasDecimaisValue);
+                prmDefCasasDecimais.ApplyCurrentValues(prmValuesCasasDecimais);
 
                 crystalReportViewer1.ReportSource = rpt;
                 // The query is run a second time only to count rows. The viewer already shows the

@@ -90,15 +90,15 @@ namespace Invetario_Retaguarda.Report
             // Config.txt lines are '|'-separated, with a record code in the first field. Codes 91,
             // 93 and 95 feed location lists 1 to 3. The leading "" item added above lets the user
             // clear a filter. A missing file throws here and aborts the load.
-            using (StreamReader outputFile = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
+            using (StreamReader reader = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
             {
-                while (outputFile.Peek() > 0)
+                while (reader.Peek() > 0)
                 {
 
                     string linha = null;
                     string[] vetor = null;
 
-                    linha = outputFile.ReadLine();
+                    linha = reader.ReadLine();
 
                     vetor = linha.Split('|');
                     if (vetor[0] == "91")
@@ -349,17 +349,17 @@ namespace Invetario_Retaguarda.Report
 
                 //PARAMETRO COM QTD DE CASAS DECIMAIS
                 short cDecimais = 0;
-                using (StreamReader outputFile = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
+                using (StreamReader reader = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
                 {
                     // Peek() > 0 also stops at a character with code 0, not only at end of file
                     // (-1).
-                    while (outputFile.Peek() > 0)
+                    while (reader.Peek() > 0)
                     {
 
                         string linha = null;
                         string[] vetor = null;
 
-                        linha = outputFile.ReadLine();
+                        linha = reader.ReadLine();
 
                         vetor = linha.Split('|');
                         if (vetor[0] == "50")

@@ -344,8 +344,8 @@ namespace Invetario_Retaguarda.Report
                     oReport.Subreports[i].SetDataSource(DATASET_EMPRESA);
                 }
 
-                CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValueCtrato = new CrystalDecisions.Shared.ParameterDiscreteValue();
-                CrystalDecisions.Shared.ParameterValues myParameterValuesCtrato = new CrystalDecisions.Shared.ParameterValues();
+                CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValueLocalizacao = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                CrystalDecisions.Shared.ParameterValues myParameterValuesLocalizacao = new CrystalDecisions.Shared.ParameterValues();
 
                 CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 CrystalDecisions.Shared.ParameterValues myParameterValues = new CrystalDecisions.Shared.ParameterValues();
@@ -353,7 +353,7 @@ namespace Invetario_Retaguarda.Report
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinitions crParameterFieldDefinitions;
 
                 CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition crParameterFieldDefinition;
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition geo_crParameterFieldDefinitionctrato;
+                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition crParameterFieldDefinitionLocalizacao;
 
                 crParameterFieldDefinitions = oReport.DataDefinition.ParameterFields;
 
@@ -367,27 +367,27 @@ namespace Invetario_Retaguarda.Report
                 myParameterValues.Add(myDiscreteValue);
                 crParameterFieldDefinition.ApplyCurrentValues(myParameterValues);
 
-                geo_crParameterFieldDefinitionctrato = crParameterFieldDefinitions["@Localizacao"];
+                crParameterFieldDefinitionLocalizacao = crParameterFieldDefinitions["@Localizacao"];
 
                 // Each parameter's value list is read from its own definition.
-                myParameterValuesCtrato = geo_crParameterFieldDefinitionctrato.CurrentValues;
-                myDiscreteValueCtrato = new CrystalDecisions.Shared.ParameterDiscreteValue();
+                myParameterValuesLocalizacao = crParameterFieldDefinitionLocalizacao.CurrentValues;
+                myDiscreteValueLocalizacao = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 // The three location filters are joined for display, so empty ones still leave
                 // their separators behind.
-                myDiscreteValueCtrato.Value = cmbLocalizacao1.Text + " - " + cmbLocalizacao2.Text + "-" + cmbLocalizacao3.Text;
-                myParameterValuesCtrato.Add(myDiscreteValueCtrato);
-                geo_crParameterFieldDefinitionctrato.ApplyCurrentValues(myParameterValuesCtrato);
+                myDiscreteValueLocalizacao.Value = cmbLocalizacao1.Text + " - " + cmbLocalizacao2.Text + "-" + cmbLocalizacao3.Text;
+                myParameterValuesLocalizacao.Add(myDiscreteValueLocalizacao);
+                crParameterFieldDefinitionLocalizacao.ApplyCurrentValues(myParameterValuesLocalizacao);
 
                 CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValueComparacao = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 CrystalDecisions.Shared.ParameterValues myParameterValuesComparacao = new CrystalDecisions.Shared.ParameterValues();
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition geo_crParameterFieldDefinition;
+                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition crParameterFieldDefinitionComparacao;
 
-                geo_crParameterFieldDefinition = crParameterFieldDefinitions["@Comparacao"];
-                myParameterValuesComparacao = geo_crParameterFieldDefinition.CurrentValues;
+                crParameterFieldDefinitionComparacao = crParameterFieldDefinitions["@Comparacao"];
+                myParameterValuesComparacao = crParameterFieldDefinitionComparacao.CurrentValues;
                 myDiscreteValueComparacao = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 myDiscreteValueComparacao.Value = cmbComparacao.Text;
                 myParameterValuesComparacao.Add(myDiscreteValueComparacao);
-                geo_crParameterFieldDefinition.ApplyCurrentValues(myParameterValuesComparacao);
+                crParameterFieldDefinitionComparacao.ApplyCurrentValues(myParameterValuesComparacao);
 
                 short intCasasDecimais = 0;
 
@@ -411,15 +411,15 @@ namespace Invetario_Retaguarda.Report
 
                 CrystalDecisions.Shared.ParameterDiscreteValue myDiscreteValueCasasdecimais = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 CrystalDecisions.Shared.ParameterValues myParameterValuesCasasDecimais = new CrystalDecisions.Shared.ParameterValues();
-                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition geo_crParameterFieldDefinitionCasasDecimais;
+                CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition crParameterFieldDefinitionCasasDecimais;
 
-                geo_crParameterFieldDefinitionCasasDecimais = crParameterFieldDefinitions["@CasasDecimais"];
+                crParameterFieldDefinitionCasasDecimais = crParameterFieldDefinitions["@CasasDecimais"];
 
-                myParameterValuesCasasDecimais = geo_crParameterFieldDefinitionCasasDecimais.CurrentValues;
+                myParameterValuesCasasDecimais = crParameterFieldDefinitionCasasDecimais.CurrentValues;
                 myDiscreteValueCasasdecimais = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 myDiscreteValueCasasdecimais.Value = intCasasDecimais;
                 myParameterValuesCasasDecimais.Add(myDiscreteValueCasasdecimais);
-                geo_crParameterFieldDefinitionCasasDecimais.ApplyCurrentValues(myParameterValuesCasasDecimais);
+                crParameterFieldDefinitionCasasDecimais.ApplyCurrentValues(myParameterValuesCasasDecimais);
 
                 // The viewer is shown only when the primary count returned rows. The Ranking view
                 // is likewise suppressed when Contagem is empty.
