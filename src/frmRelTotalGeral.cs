@@ -129,7 +129,7 @@ namespace Invetario_Retaguarda
             
             // The Access file is expected in a DB folder beside the executable. The .mdb path goes
             // in ServerName and the logon fields stay empty.
-            crConnectionInfo.ServerName = Application.StartupPath.ToString() + @"\DB\Inventario.mdb";
+            crConnectionInfo.ServerName = Application.StartupPath + @"\DB\Inventario.mdb";
             crConnectionInfo.IntegratedSecurity = false;
             crConnectionInfo.UserID = "";
             crConnectionInfo.Password = "";
@@ -178,14 +178,11 @@ namespace Invetario_Retaguarda
             // last one wins.
             Int16 CasasDecimais = 0;
             // Encoding.Default is used unless the file starts with a byte order mark.
-            using (StreamReader sr = new StreamReader(Application.StartupPath.ToString() + @"\Config\Config.txt", Encoding.Default, true))
+            using (StreamReader sr = new StreamReader(Application.StartupPath + @"\Config\Config.txt", Encoding.Default, true))
                 while (sr.Peek() > 0)
                 {
                     String line;
                     String[] split;
-
-                    line = null;
-                    split = null;
 
                     line = sr.ReadLine();
                     split = line.Split('|');
@@ -193,7 +190,7 @@ namespace Invetario_Retaguarda
                     {
                        // The fifth field must exist and be a whole number within Int16 range.
                        // Otherwise this throws before the viewer gets the report.
-                       CasasDecimais= Convert.ToInt16(split[4].ToString());
+                       CasasDecimais= Convert.ToInt16(split[4]);
                     }
 
                 }

@@ -32,26 +32,24 @@ namespace Invetario_Retaguarda.Report
             // Each line is split on '|' with the code in field 0. Lines coded 91, 93 and 95 supply
             // the entries for levels 1, 2 and 3 from field 1. A matching line with no '|' throws
             // IndexOutOfRangeException.
-            using (System.IO.StreamReader ConfigFile = new System.IO.StreamReader(Application.StartupPath.ToString() + @"\Config\Config.txt", Encoding.Default, true))
+            using (System.IO.StreamReader ConfigFile = new System.IO.StreamReader(Application.StartupPath + @"\Config\Config.txt", Encoding.Default, true))
             {
                 // Peek returns -1 at end of file, which ends the loop.
                 while (ConfigFile.Peek() > 0)
                 {
-                    string strConfig = null;
-                    string[] strConfigItens = null;
-                    strConfig = ConfigFile.ReadLine();
-                    strConfigItens = strConfig.Split('|');
+                    string strConfig = ConfigFile.ReadLine();
+                    string[] strConfigItens = strConfig.Split('|');
                     if (strConfigItens[0] == "91")
                     {
-                        cmbLocalizacao1.Items.Add(strConfigItens[1].ToString());
+                        cmbLocalizacao1.Items.Add(strConfigItens[1]);
                     }
                     if (strConfigItens[0] == "93")
                     {
-                        cmbLocalizacao2.Items.Add(strConfigItens[1].ToString());
+                        cmbLocalizacao2.Items.Add(strConfigItens[1]);
                     }
                     if (strConfigItens[0] == "95")
                     {
-                        cmbLocalizacao3.Items.Add(strConfigItens[1].ToString());
+                        cmbLocalizacao3.Items.Add(strConfigItens[1]);
                     }
                 }
             }
@@ -95,7 +93,7 @@ namespace Invetario_Retaguarda.Report
                 rpt.Load(func.StrCaminhoRelatorios("ContagemPorLocalizacao"));
 
                 CrystalDecisions.Shared.ConnectionInfo infoDB = new CrystalDecisions.Shared.ConnectionInfo();
-                infoDB.ServerName = Application.StartupPath.ToString() + @"\DB\Inventario.mdb";
+                infoDB.ServerName = Application.StartupPath + @"\DB\Inventario.mdb";
                 infoDB.IntegratedSecurity = false;
                 infoDB.UserID = "";
                 infoDB.Password = "";
@@ -183,17 +181,15 @@ namespace Invetario_Retaguarda.Report
                 // Stays 0 when no line is coded 50. If several lines are coded 50, the last one
                 // wins. Field 4 must exist and parse as a short, or the read throws.
                 short decimalPlaces = 0;
-                using (System.IO.StreamReader ConfigFile = new System.IO.StreamReader(Application.StartupPath.ToString() + @"\Config\Config.txt", Encoding.Default, true))
+                using (System.IO.StreamReader ConfigFile = new System.IO.StreamReader(Application.StartupPath + @"\Config\Config.txt", Encoding.Default, true))
                 {
                     while (ConfigFile.Peek() > 0)
                     {
-                        string strConfig = null;
-                        string[] strConfigItens = null;
-                        strConfig = ConfigFile.ReadLine();
-                        strConfigItens = strConfig.Split('|');
+                        string strConfig = ConfigFile.ReadLine();
+                        string[] strConfigItens = strConfig.Split('|');
                         if (strConfigItens[0] == "50")
                         {
-                            decimalPlaces = Convert.ToInt16(strConfigItens[4].ToString());
+                            decimalPlaces = Convert.ToInt16(strConfigItens[4]);
                         }
                     }
                 }

@@ -48,16 +48,14 @@ namespace Invetario_Retaguarda.Report
                     // Config.txt is read line by line as "code|value". In this method, codes 91,
                     // 93 and 95 list the expected locations for levels 1, 2 and 3. A line with no
                     // '|' has no index 1, so it throws when its code matches.
-                    using (StreamReader reader = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
+                    using (StreamReader reader = new StreamReader(Application.StartupPath + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
                     {
                         // Peek returns -1 at end of file, but it also returns 0 for a NUL
                         // character. A NUL at the start of a line therefore stops reading early.
                         while (reader.Peek() > 0)
                         {
-                            string line = null;
-                            string[] vetorLinha = null;
-                            line = reader.ReadLine();
-                            vetorLinha = line.Split('|');
+                            string line = reader.ReadLine();
+                            string[] vetorLinha = line.Split('|');
                             bool localiza1 = false;
                             bool localiza2 = false;
                             bool localiza3 = false;
@@ -71,7 +69,7 @@ namespace Invetario_Retaguarda.Report
                                     // The match is an exact, case-sensitive string match against
                                     // the ToString of the DB value. A DBNull becomes an empty
                                     // string, so it never matches a non-empty config value.
-                                    if (vetorLinha[1].ToString() == dsLocalizacoes.Contadas.Rows[i][0].ToString())
+                                    if (vetorLinha[1] == dsLocalizacoes.Contadas.Rows[i][0].ToString())
                                     {
                                         localiza1 = true;
                                         break;
@@ -81,7 +79,7 @@ namespace Invetario_Retaguarda.Report
                                 {
                                     // Each config line adds its own row, so a value that appears
                                     // twice in Config.txt and was not counted shows up twice.
-                                    dsLocalizacoes.NaoContadas.Rows.Add(new object[] { vetorLinha[1].ToString()});
+                                    dsLocalizacoes.NaoContadas.Rows.Add(new object[] { vetorLinha[1]});
 
                                 }
                             }
@@ -89,7 +87,7 @@ namespace Invetario_Retaguarda.Report
                             {
                                 for (int i = 0; i < dsLocalizacoes.Contadas.Rows.Count; i++)
                                 {
-                                    if (vetorLinha[1].ToString() == dsLocalizacoes.Contadas.Rows[i][1].ToString())
+                                    if (vetorLinha[1] == dsLocalizacoes.Contadas.Rows[i][1].ToString())
                                     {
                                         localiza2 = true;
                                         break;
@@ -97,14 +95,14 @@ namespace Invetario_Retaguarda.Report
                                 }
                                 if (localiza2 == false)
                                 {
-                                    dsLocalizacoes.NaoContadas1.Rows.Add(new object[] { vetorLinha[1].ToString() });
+                                    dsLocalizacoes.NaoContadas1.Rows.Add(new object[] { vetorLinha[1] });
                                 }
                             }
                             else if (vetorLinha[0] == "95")
                             {
                                 for (int i = 0; i < dsLocalizacoes.Contadas.Rows.Count; i++)
                                 {
-                                    if (vetorLinha[1].ToString() == dsLocalizacoes.Contadas.Rows[i][2].ToString())
+                                    if (vetorLinha[1] == dsLocalizacoes.Contadas.Rows[i][2].ToString())
                                     {
                                         localiza3 = true;
                                         break;
@@ -112,7 +110,7 @@ namespace Invetario_Retaguarda.Report
                                 }
                                 if (localiza3 == false)
                                 {
-                                    dsLocalizacoes.NaoContadas2.Rows.Add(new object[] { vetorLinha[1].ToString() });
+                                    dsLocalizacoes.NaoContadas2.Rows.Add(new object[] { vetorLinha[1] });
                                 }
                             }
                         }
@@ -160,27 +158,25 @@ namespace Invetario_Retaguarda.Report
                 cmbContagem.Items.Add(retorno.Rows[i][0].ToString());
             }
 
-            using (StreamReader reader = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
+            using (StreamReader reader = new StreamReader(Application.StartupPath + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
             {
                 while (reader.Peek() > 0)
                 {
-                    string line = null;
-                    string[] vetorLinha = null;
-                    line = reader.ReadLine();
-                    vetorLinha = line.Split('|');
+                    string line = reader.ReadLine();
+                    string[] vetorLinha = line.Split('|');
                     // Codes 90, 92 and 94 hold the caption names for levels 1 to 3. If a code is
                     // missing, its label keeps the designer text.
                     if (vetorLinha[0] == "90")
                     {
-                        lblLocalizacao1.Text = vetorLinha[1].ToString();
+                        lblLocalizacao1.Text = vetorLinha[1];
                     }
                     else if (vetorLinha[0] == "92")
                     {
-                        lblLocalizacao2.Text = vetorLinha[1].ToString();
+                        lblLocalizacao2.Text = vetorLinha[1];
                     }
                     else if (vetorLinha[0] == "94")
                     {
-                        lblLocalizacao3.Text = vetorLinha[1].ToString();
+                        lblLocalizacao3.Text = vetorLinha[1];
                     }
                 }
             }

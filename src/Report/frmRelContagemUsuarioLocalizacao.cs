@@ -71,28 +71,25 @@ namespace Invetario_Retaguarda.Report
             // Config.txt holds pipe-separated lines whose first field is a code. Codes 91, 93 and
             // 95 feed location lists 1, 2 and 3. Lines with these codes need a second field, or
             // indexing [1] throws.
-            using (StreamReader sr = new StreamReader(Application.StartupPath.ToString() + @"\Config\Config.txt", System.Text.Encoding.Default, true))
+            using (StreamReader sr = new StreamReader(Application.StartupPath + @"\Config\Config.txt", System.Text.Encoding.Default, true))
             {
                 // Peek returns -1 at end of file; "> 0" also stops early at a NUL character.
                 while (sr.Peek() > 0)
                 {
-                    string sLinha = null;
-                    string[] sLinhaSeparada = null;
-
-                    sLinha = sr.ReadLine();
-                    sLinhaSeparada = sLinha.Split('|');
+                    string sLinha = sr.ReadLine();
+                    string[] sLinhaSeparada = sLinha.Split('|');
 
                     if (sLinhaSeparada[0] == "91")
                     {
-                        cmbLocalizacao1.Items.Add(sLinhaSeparada[1].ToString());
+                        cmbLocalizacao1.Items.Add(sLinhaSeparada[1]);
                     }
                     else if (sLinhaSeparada[0] == "93")
                     {
-                        cmbLocalizacao2.Items.Add(sLinhaSeparada[1].ToString());
+                        cmbLocalizacao2.Items.Add(sLinhaSeparada[1]);
                     }
                     else if (sLinhaSeparada[0] == "95")
                     {
-                        cmbLocalizacao3.Items.Add(sLinhaSeparada[1].ToString());
+                        cmbLocalizacao3.Items.Add(sLinhaSeparada[1]);
                     }
                 }
             }
@@ -141,7 +138,7 @@ namespace Invetario_Retaguarda.Report
                 ConnectionInfo connectionInfo = new ConnectionInfo();
 
                 // For the Access file the server name is the .mdb path, with empty credentials.
-                connectionInfo.ServerName = Application.StartupPath.ToString() + @"\DB\Inventario.mdb";
+                connectionInfo.ServerName = Application.StartupPath + @"\DB\Inventario.mdb";
                 connectionInfo.IntegratedSecurity = false;
                 connectionInfo.UserID = "";
                 connectionInfo.Password = "";
@@ -254,19 +251,16 @@ namespace Invetario_Retaguarda.Report
                 // line needs at least five fields, with a numeric fifth field, or the read throws.
                 short totDecimal = 0;
 
-                using (StreamReader sr = new StreamReader(Application.StartupPath.ToString() + @"\Config\Config.txt", System.Text.Encoding.Default, true))
+                using (StreamReader sr = new StreamReader(Application.StartupPath + @"\Config\Config.txt", System.Text.Encoding.Default, true))
                 {
                     while (sr.Peek() > 0)
                     {
-                        string sLinha = null;
-                        string[] sLinhaSeparada = null;
-
-                        sLinha = sr.ReadLine();
-                        sLinhaSeparada = sLinha.Split('|');
+                        string sLinha = sr.ReadLine();
+                        string[] sLinhaSeparada = sLinha.Split('|');
 
                         if (sLinhaSeparada[0] == "50")
                         {
-                            totDecimal = Convert.ToInt16(sLinhaSeparada[4].ToString());
+                            totDecimal = Convert.ToInt16(sLinhaSeparada[4]);
                         }
                     }
                 }

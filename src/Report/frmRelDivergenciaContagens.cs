@@ -90,28 +90,24 @@ namespace Invetario_Retaguarda.Report
             // Config.txt lines are '|'-separated, with a record code in the first field. Codes 91,
             // 93 and 95 feed location lists 1 to 3. The leading "" item added above lets the user
             // clear a filter. A missing file throws here and aborts the load.
-            using (StreamReader reader = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
+            using (StreamReader reader = new StreamReader(Application.StartupPath + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
             {
                 while (reader.Peek() > 0)
                 {
 
-                    string linha = null;
-                    string[] vetor = null;
-
-                    linha = reader.ReadLine();
-
-                    vetor = linha.Split('|');
+                    string linha = reader.ReadLine();
+                    string[] vetor = linha.Split('|');
                     if (vetor[0] == "91")
                     {
-                        cmbLocalizacao1.Items.Add(vetor[1].ToString());
+                        cmbLocalizacao1.Items.Add(vetor[1]);
                     }
                     if (vetor[0] == "93")
                     {
-                        cmbLocalizacao2.Items.Add(vetor[1].ToString());
+                        cmbLocalizacao2.Items.Add(vetor[1]);
                     }
                     if (vetor[0] == "95")
                     {
-                        cmbLocalizacao3.Items.Add(vetor[1].ToString());
+                        cmbLocalizacao3.Items.Add(vetor[1]);
                     }
 
                 }
@@ -182,7 +178,7 @@ namespace Invetario_Retaguarda.Report
                 // A compare value that passes ValidaNumero is treated as a count number. If it is
                 // neither numeric, "Auditoria" nor "Relação de Itens", sql stays empty and the
                 // fill fails.
-                if (func.ValidaNumero(cmbCompara.Text.ToString()))
+                if (func.ValidaNumero(cmbCompara.Text))
                 {
                     // Numeric compare value means "compare against another count". The correlated
                     // subquery sums QTD of that count for the same barcode, lot, expiry, serial
@@ -271,7 +267,7 @@ namespace Invetario_Retaguarda.Report
 
                 //Nova conexao - dados do servidor, porta, seguranca, usuario, senha do DB
                 ConnectionInfo newConnectionInfo = new ConnectionInfo();
-                newConnectionInfo.ServerName = (Application.StartupPath.ToString() + "\\DB\\Inventario.mdb");
+                newConnectionInfo.ServerName = (Application.StartupPath + "\\DB\\Inventario.mdb");
                 newConnectionInfo.IntegratedSecurity = false;
                 newConnectionInfo.UserID = "";
                 newConnectionInfo.Password = "";
@@ -349,22 +345,18 @@ namespace Invetario_Retaguarda.Report
 
                 //PARAMETRO COM QTD DE CASAS DECIMAIS
                 short cDecimais = 0;
-                using (StreamReader reader = new StreamReader(Application.StartupPath.ToString() + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
+                using (StreamReader reader = new StreamReader(Application.StartupPath + "\\Config\\Config.txt", System.Text.Encoding.Default, true))
                 {
                     // Peek() > 0 also stops at a character with code 0, not only at end of file
                     // (-1).
                     while (reader.Peek() > 0)
                     {
 
-                        string linha = null;
-                        string[] vetor = null;
-
-                        linha = reader.ReadLine();
-
-                        vetor = linha.Split('|');
+                        string linha = reader.ReadLine();
+                        string[] vetor = linha.Split('|');
                         if (vetor[0] == "50")
                         {
-                            cDecimais = Convert.ToInt16(vetor[4].ToString());
+                            cDecimais = Convert.ToInt16(vetor[4]);
                         }
                     }
                 }
@@ -380,7 +372,7 @@ namespace Invetario_Retaguarda.Report
                 {
                     // The three location texts are joined for display even when some are empty.
                     // For example, with locations "A" and "" and "" the result is "A -  - ".
-                    locValue.Value = cmbLocalizacao1.Text.ToString() + " - " + cmbLocalizacao2.Text.ToString() + " - " + cmbLocalizacao3.Text.ToString();
+                    locValue.Value = cmbLocalizacao1.Text + " - " + cmbLocalizacao2.Text + " - " + cmbLocalizacao3.Text;
                 }
                 else
                     locValue.Value = "";

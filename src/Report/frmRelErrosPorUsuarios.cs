@@ -43,20 +43,19 @@ namespace Invetario_Retaguarda.Report
                 // these keys.
                 while (Sr.Peek() > 0)
                 {
-                    string line = null; string[] tokens = null;
-                    line = Sr.ReadLine();
-                    tokens = line.Split('|');
+                    string line = Sr.ReadLine();
+                    string[] tokens = line.Split('|');
                     if (tokens[0] == "91")
                     {
-                        cmbLocalizacao1.Items.Add(tokens[1].ToString());
+                        cmbLocalizacao1.Items.Add(tokens[1]);
                     }
                     else if (tokens[0] == "93")
                     {
-                        cmbLocalizacao2.Items.Add(tokens[1].ToString());
+                        cmbLocalizacao2.Items.Add(tokens[1]);
                     }
                     else if (tokens[0] == "95")
                     {
-                        cmbLocalizacao3.Items.Add(tokens[1].ToString());
+                        cmbLocalizacao3.Items.Add(tokens[1]);
                     }
 
                 }
@@ -395,15 +394,14 @@ namespace Invetario_Retaguarda.Report
                 {
                     while (Sr.Peek() > 0)
                     {
-                        string line = null; string[] tokens = null;
-                        line = Sr.ReadLine();
-                        tokens = line.Split('|');
+                        string line = Sr.ReadLine();
+                        string[] tokens = line.Split('|');
                         // Key 50 must carry at least five tokens, with the fifth holding the
                         // decimal places as an Int16. A later key-50 line overrides an earlier
                         // one, and if none is present the value stays 0.
                         if (tokens[0] == "50")
                         {
-                            intCasasDecimais = Convert.ToInt16(tokens[4].ToString());
+                            intCasasDecimais = Convert.ToInt16(tokens[4]);
                         }
 
                     }
