@@ -55,8 +55,7 @@ namespace Invetario_Retaguarda
 
         private void frmAuditoria_Load(object sender, EventArgs e)
         {
-            DataTable usu = new DataTable();
-            usu = func.RetornaTabelaAccess("SELECT ID, OPERADOR FROM OPERADOR");
+            DataTable usu = func.RetornaTabelaAccess("SELECT ID, OPERADOR FROM OPERADOR");
             // Blank first entry so no operator is preselected; saving checks for this empty text.
             ComboboxItem item0 = new ComboboxItem();
             item0.Text = "";
@@ -74,9 +73,8 @@ namespace Invetario_Retaguarda
             cmbUsuario.SelectedIndex = 0;
             cmbContagem.Items.Clear();
             cmbContagem.Text = "";
-            DataTable dtC = new DataTable();
             // Count rounds offered by the filter come only from the inventory with STATUS '1'.
-            dtC = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+            DataTable dtC = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
             for (int i = 0; i < dtC.Rows.Count; i++)
             {
                 cmbContagem.Items.Add(dtC.Rows[i][0].ToString());
@@ -272,7 +270,7 @@ namespace Invetario_Retaguarda
                     {
                         // Only the conversion matters: a failure cancels the edit, so the cell
                         // keeps focus until the value converts.
-                        var val = Convert.ToDecimal(e.FormattedValue) ;
+                        Convert.ToDecimal(e.FormattedValue);
                         e.Cancel = false;
                     }
                 }

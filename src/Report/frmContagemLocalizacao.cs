@@ -15,10 +15,9 @@ namespace Invetario_Retaguarda.Report
         Funcoes func = new Funcoes();
         private void frmContagemLocalizacao_Load(object sender, EventArgs e)
         {
-            DataTable dt = new DataTable();
             // Only rounds of the inventory whose STATUS is '1' are listed. If there are none, the
             // combo stays empty and Gerar shows the selection warning.
-            dt = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+            DataTable dt = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 cmbContagem.Items.Add(dt.Rows[i][0].ToString());

@@ -36,11 +36,10 @@ namespace Invetario_Retaguarda.Report
                 }
                 if (rdbNaoConcluidas.Checked)
                 {
-                    DataTable locNaoCont = new DataTable();
                     // Builds the counted set for this round: each row holds one inventariar
                     // record's three location levels. The correlated subqueries fetch levels 2 and
                     // 3 from the same id, and DISTINCT applies to the whole row.
-                    locNaoCont = func.RetornaTabelaAccess("select distinct localizacao1, (select  localizacao2 from inventariar c where inventario = (select id from inventario where status = '1') and c.id  = a.id) AS localizacao2, (select  localizacao3 from inventariar d where inventario = (select id from inventario where status = '1') and d.id = a.id) AS localizacao3  from inventariar a where inventario = (select id from inventario where status = '1') and contagem = " + contagem + "");
+                    DataTable locNaoCont = func.RetornaTabelaAccess("select distinct localizacao1, (select  localizacao2 from inventariar c where inventario = (select id from inventario where status = '1') and c.id  = a.id) AS localizacao2, (select  localizacao3 from inventariar d where inventario = (select id from inventario where status = '1') and d.id = a.id) AS localizacao3  from inventariar a where inventario = (select id from inventario where status = '1') and contagem = " + contagem + "");
                     for(int i=0;i< locNaoCont.Rows.Count;i++)
                     {
                         dsLocalizacoes.Contadas.Rows.Add(new object[] { locNaoCont.Rows[i][0].ToString(), locNaoCont.Rows[i][1].ToString(), locNaoCont.Rows[i][2].ToString() });
@@ -123,12 +122,11 @@ namespace Invetario_Retaguarda.Report
                 }
                 if (rdbDuplicadas.Checked)
                 {
-                    DataTable mostraLocalizacoes = new DataTable();
                     // The inner DISTINCT brings each (location, operator) pair down to one row, so
                     // the count is of different operators, not of records. Here HAVING > 1 keeps
                     // only locations counted by two or more operators. This query reads
                     // inventariar_grp, not inventariar.
-                    mostraLocalizacoes = func.RetornaTabelaAccess("SELECT a.Localizacao1 as [Localização], Count(a.id_operador) as [QTD]  FROM (select distinct localizacao1,  id_operador from inventariar_grp where contagem = " + contagem + " and inventario = (select id from inventario where status = '1')) as a Group By a.localizacao1 HAVING (Count(a.id_operador) > 1);");
+                    DataTable mostraLocalizacoes = func.RetornaTabelaAccess("SELECT a.Localizacao1 as [Localização], Count(a.id_operador) as [QTD]  FROM (select distinct localizacao1,  id_operador from inventariar_grp where contagem = " + contagem + " and inventario = (select id from inventario where status = '1')) as a Group By a.localizacao1 HAVING (Count(a.id_operador) > 1);");
                     dgvLocalizacao1.DataSource= mostraLocalizacoes;
                     mostraLocalizacoes = func.RetornaTabelaAccess("SELECT a.Localizacao2 as [Localização], Count(a.id_operador) as [QTD]  FROM (select distinct localizacao2,  id_operador from inventariar_grp where contagem = " + contagem + " and inventario = (select id from inventario where status = '1')) as a Group By a.localizacao2 HAVING (Count(a.id_operador) > 1);");
                     dgvLocalizacao2.DataSource= mostraLocalizacoes;
@@ -150,8 +148,7 @@ namespace Invetario_Retaguarda.Report
             cmbContagem.Items.Clear();
             cmbContagem.Text = "";
             //Preenche os combos de acordo com o invetario que esta selecionado
-            DataTable retorno = new DataTable();
-            retorno = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+            DataTable retorno = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
 
             for (int i = 0; i < retorno.Rows.Count; i++)
             {

@@ -27,9 +27,8 @@ namespace Invetario_Retaguarda.Report
         /// </summary>
         private void frmRelContagemUsuarioLocalizacao_Load(object sender, EventArgs e)
         {
-            System.Data.DataTable dt = new System.Data.DataTable();
 
-            dt = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+            System.Data.DataTable dt = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -37,9 +36,8 @@ namespace Invetario_Retaguarda.Report
             }
 
 
-            System.Data.DataTable dt2 = new System.Data.DataTable();
 
-            dt2 = func.RetornaTabelaAccess("SELECT ID, OPERADOR FROM OPERADOR");
+            System.Data.DataTable dt2 = func.RetornaTabelaAccess("SELECT ID, OPERADOR FROM OPERADOR");
 
             // Blank first entry with Value 0 is the "no operator" choice. It is selected at start,
             // so btnGerar refuses to run until a real operator is picked.

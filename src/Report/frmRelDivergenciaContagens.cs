@@ -56,8 +56,7 @@ namespace Invetario_Retaguarda.Report
                 cmbContagem.Text = "";
                 cmbCompara.Text = "";
                 cmbCompara.Items.Add("Auditoria");
-                DataTable contagens = new DataTable();
-                contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+                DataTable contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
                 for (int i = 0; i < contagens.Rows.Count; i++)
                 {
                     cmbContagem.Items.Add(contagens.Rows[i][0].ToString());
@@ -73,8 +72,7 @@ namespace Invetario_Retaguarda.Report
                 cmbCompara.Text = "";
                 cmbCompara.Items.Add("Relação de Itens");
                 cmbCompara.Items.Add("Auditoria");
-                DataTable contagens = new DataTable();
-                contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+                DataTable contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
                 for (int i = 0; i < contagens.Rows.Count; i++)
                 {
                     cmbContagem.Items.Add(contagens.Rows[i][0].ToString());
@@ -124,8 +122,7 @@ namespace Invetario_Retaguarda.Report
             cmbCompara.Text = "";
             cmbCompara.Items.Add("Relação de Itens");
             cmbCompara.Items.Add("Auditoria");
-            DataTable contagens1 = new DataTable();
-            contagens1 = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+            DataTable contagens1 = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
             for (int i = 0; i < contagens1.Rows.Count; i++)
             {
                 cmbContagem.Items.Add(contagens1.Rows[i][0].ToString());
@@ -409,8 +406,7 @@ namespace Invetario_Retaguarda.Report
                 cmbContagem.Text = "";
                 cmbCompara.Text = "";
                 cmbCompara.Items.Add("Auditoria");
-                DataTable contagens = new DataTable();
-                contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+                DataTable contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
                 for (int i = 0; i < contagens.Rows.Count; i++)
                 {
                     cmbContagem.Items.Add(contagens.Rows[i][0].ToString());
@@ -426,8 +422,7 @@ namespace Invetario_Retaguarda.Report
                 cmbCompara.Text = "";
                 cmbCompara.Items.Add("Relação de Itens");
                 cmbCompara.Items.Add("Auditoria");
-                DataTable contagens = new DataTable();
-                contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+                DataTable contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
                 for (int i = 0; i < contagens.Rows.Count; i++)
                 {
                     cmbContagem.Items.Add(contagens.Rows[i][0].ToString());
@@ -479,8 +474,7 @@ namespace Invetario_Retaguarda.Report
                 cmbContagem.Text = "";
                 cmbCompara.Text = "";
                 cmbCompara.Items.Add("Auditoria");
-                DataTable contagens = new DataTable();
-                contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+                DataTable contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
                 for (int i = 0; i < contagens.Rows.Count; i++)
                 {
                     cmbContagem.Items.Add(contagens.Rows[i][0].ToString());
@@ -496,8 +490,7 @@ namespace Invetario_Retaguarda.Report
                 cmbCompara.Text = "";
                 cmbCompara.Items.Add("Relação de Itens");
                 cmbCompara.Items.Add("Auditoria");
-                DataTable contagens = new DataTable();
-                contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+                DataTable contagens = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
                 for (int i = 0; i < contagens.Rows.Count; i++)
                 {
                     cmbContagem.Items.Add(contagens.Rows[i][0].ToString());

@@ -20,10 +20,9 @@ namespace Invetario_Retaguarda.Report
 
         private void frmRelErrosPorUsuarios_Load(object sender, EventArgs e)
         {
-            DataTable table = new DataTable();
             // Both count lists get the same values: the distinct counts of the inventory whose
             // STATUS is '1'. The subquery expects exactly one active inventory.
-            table = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
+            DataTable table = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 this.cmbContagem.Items.Add(table.Rows[i][0].ToString());
@@ -109,11 +108,11 @@ namespace Invetario_Retaguarda.Report
             {
                 DataSets.ContagensLocalizacaoDataSet DATASET_CONTAGENS = new DataSets.ContagensLocalizacaoDataSet();
 
-                DataTable table = new DataTable();
-                DataTable table2 = new DataTable();
-                DataTable table3 = new DataTable();
-                DataTable table4 = new DataTable();
-                DataTable table5 = new DataTable();
+                DataTable table;
+                DataTable table2;
+                DataTable table3;
+                DataTable table4;
+                DataTable table5;
 
                 string SQL = "";
                 
