@@ -64,7 +64,7 @@ namespace Invetario_Retaguarda.Report
             {
                 // Sections are taken by position. Adding, removing or reordering sections in the
                 // .rpt shifts what each property returns.
-                return (CrystalDecisions.CrystalReports.Engine.Section)(this.ReportDefinition.Sections[0]);
+                return this.ReportDefinition.Sections[0];
             }
         }
         
@@ -74,7 +74,7 @@ namespace Invetario_Retaguarda.Report
         {
             get
             {
-                return (CrystalDecisions.CrystalReports.Engine.Section)(this.ReportDefinition.Sections[1]);
+                return this.ReportDefinition.Sections[1];
             }
         }
         
@@ -84,7 +84,7 @@ namespace Invetario_Retaguarda.Report
         {
             get
             {
-                return (CrystalDecisions.CrystalReports.Engine.Section)(this.ReportDefinition.Sections[2]);
+                return this.ReportDefinition.Sections[2];
             }
         }
         
@@ -94,7 +94,7 @@ namespace Invetario_Retaguarda.Report
         {
             get
             {
-                return (CrystalDecisions.CrystalReports.Engine.Section)(this.ReportDefinition.Sections[3]);
+                return this.ReportDefinition.Sections[3];
             }
         }
         
@@ -104,7 +104,7 @@ namespace Invetario_Retaguarda.Report
         {
             get
             {
-                return (CrystalDecisions.CrystalReports.Engine.Section)(this.ReportDefinition.Sections[4]);
+                return this.ReportDefinition.Sections[4];
             }
         }
         
@@ -119,7 +119,7 @@ namespace Invetario_Retaguarda.Report
                 // Parameters are also taken by position, so the .rpt must keep the order Contagem,
                 // Compara, Localizacao, Decimais. Reordering them there silently maps values to
                 // the wrong parameter.
-                return (IParameterField)this.DataDefinition.ParameterFields[0];
+                return this.DataDefinition.ParameterFields[0];
             }
         }
         
@@ -129,7 +129,7 @@ namespace Invetario_Retaguarda.Report
         {
             get
             {
-                return (IParameterField)this.DataDefinition.ParameterFields[1];
+                return this.DataDefinition.ParameterFields[1];
             }
         }
         
@@ -139,7 +139,7 @@ namespace Invetario_Retaguarda.Report
         {
             get
             {
-                return (IParameterField)this.DataDefinition.ParameterFields[2];
+                return this.DataDefinition.ParameterFields[2];
             }
         }
         
@@ -149,7 +149,7 @@ namespace Invetario_Retaguarda.Report
         {
             get
             {
-                return (IParameterField)this.DataDefinition.ParameterFields[3];
+                return this.DataDefinition.ParameterFields[3];
             }
         }
     }

@@ -79,14 +79,14 @@ namespace Invetario_Retaguarda.Report
 		{
 			// Parameters are taken by index, not by name. Reordering them in the report file
 			// changes what Parameter_Contagem and Parameter_CasasDecimais return.
-			get { return (IParameterField) this.DataDefinition.ParameterFields[0]; }
+			get { return this.DataDefinition.ParameterFields[0]; }
 		}
 	
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[Browsable(false)]
 		public IParameterField Parameter_CasasDecimais
 		{
-			get { return (IParameterField) this.DataDefinition.ParameterFields[1]; }
+			get { return this.DataDefinition.ParameterFields[1]; }
 		}
 
 

@@ -10,7 +10,7 @@ namespace iTuner
         /// </summary>
         public bool Contains(string name)
         {
-            return this.AsQueryable().Any<UsbDisk>(d => d.Name == name);
+            return this.Any(d => d.Name == name);
         }
         /// <summary>
         /// Removes only the first disk with that name. Returns false when none matches.
@@ -18,7 +18,6 @@ namespace iTuner
         public bool Remove(string name)
         {
             UsbDisk disk = this.Where(d => d.Name == name)
-                .Select(d => d)
                 .FirstOrDefault();
             if (disk != null)
             {
