@@ -27,14 +27,12 @@ namespace Invetario_Retaguarda.Report
         /// </summary>
         private void frmRelContagemUsuarioLocalizacao_Load(object sender, EventArgs e)
         {
-
             System.Data.DataTable dt = func.RetornaTabelaAccess("SELECT DISTINCT CONTAGEM FROM INVENTARIAR WHERE INVENTARIO = (SELECT ID FROM INVENTARIO WHERE STATUS = '1')");
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 cmbContagem.Items.Add(dt.Rows[i][0].ToString());
             }
-
 
 
             System.Data.DataTable dt2 = func.RetornaTabelaAccess("SELECT ID, OPERADOR FROM OPERADOR");
